@@ -1,0 +1,57 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SeagullAI : MonoBehaviour
+	{
+	private Transform[] waypoints;
+	private int currentWaypoint;
+	public float rotateSpeed = 5.0f;
+	public float moveSpeed = 1.0f;
+	public float magnitudeMax = 10.0f;
+	public bool dead = false;
+	public GameObject anim;
+	public AudioClip[] sounds = new AudioClip[0]; // Array of all possible sounds this object can randomly make
+	public float soundFrequency = 1.0f;
+	
+	public virtual void  Start ()
+		{
+		int array_center = Core.waypointList.length;
+		waypoints = (Transform[])Core.waypointList[Random.Range(0, array_center)];
+		moveSpeed = Random.Range(6, 12);
+		Core.BirdOnScene += 1;
+		}
+		
+	public virtual void  LateUpdate ()
+		{
+		if(dead == false)
+			{
+			Vector3 relative = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, waypoints[currentWaypoint].position.y, waypoints[currentWaypoint].position.z));
+			Vector3 dir = new Vector3(waypoints[currentWaypoint].position.x, waypoints[currentWaypoint].position.y, waypoints[currentWaypoint].position.z);
+			Quaternion rot = Quaternion.LookRotation(dir-transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation,rot,Time.deltaTime*rotateSpeed);
+			Vector3 forward = transform.TransformDirection(Vector3.forward);
+			transform.position += forward * moveSpeed * Time.deltaTime;
+			if(relative.magnitude < 10)
+				{
+				currentWaypoint++;
+				if(currentWaypoint >= waypoints.Length)currentWaypoint = 0;
+				}
+			}
+		}
+		
+	public virtual void  ApplyDamage ()
+		{
+		dead = true;
+		rigidbody.useGravity = true;
+		Vector3 TempVelocity = rigidbody.velocity;
+		TempVelocity.y = -10;
+		rigidbody.velocity = TempVelocity;
+		anim.animation.Stop();
+		Destroy (gameObject, 2);
+		Core.BirdOnScene -= 1;
+		}
+		
+	public virtual void  Main ()
+		{
+		}
+	}
