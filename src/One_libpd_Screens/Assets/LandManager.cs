@@ -188,7 +188,7 @@ public int frameRate = 30;
  int frames = 0;
  
 
-public int maxCamDist = 1;
+public float maxCamDist = 1;
 
 
 public int ReadOutBoat;

@@ -1,0 +1,312 @@
+// play: Unity's part. It builds the scenes as the editor had saved them (the scripts on their
+// objects, every reference filled with a blank placeholder), sets the version flag and the screen,
+// holds the input that the player types for a number of frames, and prints what the screen shows.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using UnityArray = UnityScript.Lang.Array;
+
+public static class Host
+{
+	static string version;
+	static Dictionary<string, GameObject> placed;
+	static object script;
+	static int spread;
+	static Vector3 mousePosition;
+	static int frame;
+
+	// A new run of the game on that version (PC, Mac, Iphone, Ipad, Android), up to its first scene.
+	public static void Boot(string version, string prefs)
+	{
+		Engine.Reset();
+		Core.BirdOnScene = 0;
+		Host.version = version;
+		frame = 0;
+		mousePosition = new Vector3();
+		Screen.width = version == "Iphone" ? 480 : 1024;
+		Screen.height = version == "Iphone" ? 320 : 768;
+		Screen.showCursor = true;
+		QualitySettings.currentLevel = 0;
+		PlayerPrefs.Load(prefs);
+		Engine.RegisterScene("AssassinLoadMainLoop", delegate { Scene(typeof(AssassinLoadMainLoop), "AssassinLoadMainLoop"); });
+		for (int i = 1; i <= 10; i++)
+			Engine.RegisterScene("AssassinMenuBundle" + i, delegate { });
+		Engine.RegisterScene("AssassinMenuBundleMenu", delegate { Scene(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop"); });
+		Engine.RegisterScene("AssassinMainLoad", Game);
+		Engine.LoadScene("AssassinLoadMainLoop");
+	}
+
+	// The game scene: the game script, the hunter with his components, the camera, the seagulls.
+	static void Game()
+	{
+		placed = new Dictionary<string, GameObject>();
+		GameObject human = new GameObject("Human");
+		foreach (Type t in new[] { typeof(CharacterController), typeof(NormalCharacterMotor), typeof(AlignmentTracker), typeof(LegAnimator),
+			typeof(LegController), typeof(HeadLookController), typeof(ArmIK), typeof(GunAimer), typeof(ExecutionOrderController), typeof(WeaponStateController) })
+			human.AddComponent(t);
+		placed["AssassinObj"] = placed["AssassinTransform"] = placed["player"] = human;
+		GameObject camera = Place("GameCamera", new Vector3());
+		camera.AddComponent(typeof(Camera));
+		camera.AddComponent(typeof(T4MCamera));
+		placed["cam"] = placed["GameCameraTransform"] = placed["SmoothFollowCameraTransform"] = camera;
+		Child("FireAimTargetTrans", human, new Vector3(0, 1.5f, 0));
+		Child("PlayerHandAim", human, new Vector3(0.3f, 1.2f, 0.3f));
+		Child("CameraRadarTransform", camera, new Vector3(0, -1, 3));
+
+		DinosaurMainLoop game = (DinosaurMainLoop)Script(typeof(DinosaurMainLoop), "DinosaurMainLoop");
+		WeaponStateController gun = (WeaponStateController)human.GetComponent(typeof(WeaponStateController));
+		gun.aim = game.FireAimTargetTrans;
+		gun.aimTarget = game.aimTarget;
+
+		Transform[][] paths = new Transform[2][];
+		for (int p = 0; p < paths.Length; p++)
+		{
+			paths[p] = new Transform[4];
+			for (int w = 0; w < 4; w++)
+				paths[p][w] = Place("Seagull waypoint " + p + "." + w, new Vector3(60 * (w % 2 == 0 ? 1 : -1) + 200 * p, 30, 60 * (w < 2 ? 1 : -1))).transform;
+		}
+		Core.waypointList = new UnityArray(paths);
+		for (int s = 0; s < 3; s++)
+		{
+			GameObject gull = Place("Seagull " + s, paths[s % 2][s].position);
+			gull.AddComponent(typeof(Collider));
+			gull.AddComponent(typeof(Rigidbody));
+			SeagullAI ai = (SeagullAI)gull.AddComponent(typeof(SeagullAI));
+			ai.anim = Child("Seagull " + s + " body", gull, new Vector3());
+			ai.anim.AddComponent(typeof(Animation));
+		}
+	}
+
+	static void Scene(Type type, string name)
+	{
+		placed = new Dictionary<string, GameObject>();
+		Script(type, name);
+	}
+
+	// A script on its own object, its inspector references filled.
+	static MonoBehaviour Script(Type type, string name)
+	{
+		GameObject g = new GameObject(name);
+		MonoBehaviour b = (MonoBehaviour)g.AddComponent(type);
+		script = b;
+		GameObject human = GameObject.Find("Human");
+		foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			Type t = f.FieldType;
+			if (t == typeof(bool) && f.Name == version + "Version")
+				f.SetValue(b, true);
+			else if (t == typeof(LayerMask))
+				f.SetValue(b, (LayerMask)(-1));
+			else if (human != null && f.Name.StartsWith("Our") && typeof(Component).IsAssignableFrom(t) && human.GetComponent(t) != null)
+				f.SetValue(b, human.GetComponent(t));
+			else if (t.IsArray && Blank(t.GetElementType()) && f.GetValue(b) != null)
+			{
+				System.Array a = (System.Array)f.GetValue(b);
+				for (int i = 0; i < a.Length; i++)
+					if (a.GetValue(i) == null)
+						a.SetValue(Placeholder(f.Name + "[" + i + "]", t.GetElementType()), i);
+			}
+			else if (Blank(t) && f.GetValue(b) == null)
+				f.SetValue(b, Placeholder(f.Name, t));
+		}
+		return b;
+	}
+
+	// Engine types only: the scripts' references to each other are made by the scene, not filled.
+	static bool Blank(Type t)
+	{
+		return typeof(Object).IsAssignableFrom(t) && t.Namespace == "UnityEngine";
+	}
+
+	// A blank object named after the field; one object where a level has one (an animal and its
+	// collider, the hunter, the camera), spread out over the island.
+	static Object Placeholder(string name, Type t)
+	{
+		if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
+		{
+			Object asset = (Object)Activator.CreateInstance(t);
+			asset.name = name;
+			return asset;
+		}
+		string animal = Animal(name, "ColTrans") ?? Animal(name, "ColObj");
+		if (animal != null)
+			name = name.Replace("ColTrans", "ColObj");
+		else if (Animal(name, "Obj") != null)
+			name = Animal(name, "Obj") + name.Substring(name.IndexOf('['));
+		GameObject g;
+		if (!placed.TryGetValue(name, out g))
+		{
+			if (animal != null)
+			{
+				Transform body = (Transform)Placeholder(animal + name.Substring(name.IndexOf('[')), typeof(Transform));
+				g = Child(name, body.gameObject, new Vector3());
+				g.AddComponent(typeof(Collider));
+			}
+			else if (typeof(GUIElement).IsAssignableFrom(t))
+				g = Place(name, new Vector3());
+			else
+				g = Place(name, Spread());
+			if (name.Contains("ShadowTrans"))
+				Child(name + " mesh", g, new Vector3());
+		}
+		if (t == typeof(GameObject))
+			return g;
+		Component c = g.GetComponent(t) ?? g.AddComponent(t);
+		if (c is GUITexture && ((GUITexture)c).pixelInset.width == 0)
+			((GUITexture)c).pixelInset = new Rect(0, 0, 64, 64);
+		return c;
+	}
+
+	// The animal whose part this is ("Mammoth" for "MammothColObj[0]"), if the script has such animals.
+	static string Animal(string name, string part)
+	{
+		int at = name.IndexOf(part + "[");
+		if (at <= 0)
+			return null;
+		FieldInfo f = script.GetType().GetField(name.Substring(0, at));
+		return f != null && f.FieldType == typeof(Transform[]) ? name.Substring(0, at) : null;
+	}
+
+	static Vector3 Spread()
+	{
+		spread++;
+		double angle = spread * 2.39996, radius = 12 * Math.Sqrt(spread);
+		return new Vector3((float)(radius * Math.Cos(angle)), 0, (float)(radius * Math.Sin(angle)));
+	}
+
+	static GameObject Place(string name, Vector3 at)
+	{
+		GameObject g = new GameObject(name);
+		g.transform.position = at;
+		placed[name] = g;
+		return g;
+	}
+
+	static GameObject Child(string name, GameObject parent, Vector3 offset)
+	{
+		GameObject g = Place(name, parent.transform.position + offset);
+		g.transform.parent = parent.transform;
+		return g;
+	}
+
+	// One input line: "N [key:NAME] [axis:NAME=V] [mouse:B] [mousepos:X,Y] [touch:X,Y,PHASE]" runs N
+	// frames holding that input; "put NAME X Y Z" moves an object; "inspect NAME.FIELD" prints a field.
+	public static string Run(string line)
+	{
+		string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0)
+			return "";
+		if (words[0] == "put")
+		{
+			Named(words[1]).transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+			return "put " + words[1] + " at " + Named(words[1]).transform.position;
+		}
+		if (words[0] == "inspect")
+			return "inspect " + words[1] + " = " + Inspect(words[1]);
+		List<string> keys = new List<string>();
+		Dictionary<string, float> axes = new Dictionary<string, float>();
+		List<int> mouse = new List<int>();
+		List<Touch> touches = new List<Touch>();
+		for (int i = 1; i < words.Length; i++)
+		{
+			int colon = words[i].IndexOf(':');
+			string kind = words[i].Substring(0, colon), value = words[i].Substring(colon + 1);
+			string[] parts = value.Split(',');
+			if (kind == "key")
+				keys.Add(value.Replace('_', ' '));
+			else if (kind == "axis")
+				axes[value.Split('=')[0]] = Number(value.Split('=')[1]);
+			else if (kind == "mouse")
+				mouse.Add(int.Parse(value));
+			else if (kind == "mousepos")
+				mousePosition = new Vector3(Number(parts[0]), Number(parts[1]), 0);
+			else if (kind == "touch")
+				touches.Add(new Touch(new Vector2(Number(parts[0]), Number(parts[1])), (TouchPhase)Enum.Parse(typeof(TouchPhase), parts[2], true)));
+		}
+		for (int n = int.Parse(words[0]); n > 0; n--)
+		{
+			Input.Set(keys, axes, mouse, touches);
+			Input.mousePosition = mousePosition;
+			Engine.Frame();
+			frame++;
+		}
+		return "frame " + frame + ": " + ScreenShows();
+	}
+
+	// The text of each GUIText and the name of each GUITexture that is on the screen; the elements of
+	// one array that show one after the other as a range, "Name[1..11]".
+	public static string ScreenShows()
+	{
+		List<string> shown = new List<string>();
+		string last = null;
+		int from = 0, to = 0;
+		foreach (GameObject g in Engine.objects)
+			if (g.active)
+				foreach (Component c in g.components)
+					if (c is GUIText && ((GUIText)c).enabled && ((GUIText)c).text != "")
+						shown.Add("\"" + ((GUIText)c).text + "\"");
+					else if (c is GUITexture && ((GUITexture)c).enabled)
+					{
+						int open = g.name.IndexOf('[');
+						int index = open > 0 ? int.Parse(g.name.Substring(open + 1, g.name.Length - open - 2)) : -1;
+						if (index > 0 && last == g.name.Substring(0, open) && index == to + 1 && shown[shown.Count - 1].StartsWith(last + "["))
+							shown[shown.Count - 1] = last + "[" + from + ".." + (to = index) + "]";
+						else
+						{
+							shown.Add(g.name);
+							last = open > 0 ? g.name.Substring(0, open) : null;
+							from = to = index;
+						}
+					}
+		return string.Join(", ", shown);
+	}
+
+	public static GameObject Named(string name)
+	{
+		foreach (GameObject g in Engine.objects)
+			if (g.name == name)
+				return g;
+		throw new ArgumentException("no object named " + name);
+	}
+
+	// A field or property of a component on the named object, as the inspector shows it.
+	public static string Inspect(string path)
+	{
+		int dot = path.LastIndexOf('.');
+		foreach (Component c in Named(path.Substring(0, dot)).components)
+			for (Type t = c.GetType(); t != null; t = t.BaseType)
+			{
+				const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+				FieldInfo f = t.GetField(path.Substring(dot + 1), all);
+				PropertyInfo p = t.GetProperty(path.Substring(dot + 1), all);
+				if (f != null || p != null)
+					return Show(f != null ? f.GetValue(c) : p.GetValue(c));
+			}
+		throw new ArgumentException("nothing named " + path);
+	}
+
+	static string Show(object v)
+	{
+		if (v == null)
+			return "None";
+		if (v is Object)
+			return ((Object)v).name;
+		if (v is float)
+			return ((float)v).ToString("0.###", CultureInfo.InvariantCulture);
+		if (v is IEnumerable && !(v is string))
+		{
+			List<string> items = new List<string>();
+			foreach (object o in (IEnumerable)v)
+				items.Add(Show(o));
+			return "[" + string.Join(", ", items) + "]";
+		}
+		return Convert.ToString(v, CultureInfo.InvariantCulture);
+	}
+
+	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+}
