@@ -36,7 +36,7 @@ public static class Host
 		Engine.RegisterScene("AssassinLoadMainLoop", delegate { Scene(typeof(AssassinLoadMainLoop), "AssassinLoadMainLoop"); });
 		for (int i = 1; i <= 10; i++)
 			Engine.RegisterScene("AssassinMenuBundle" + i, delegate { });
-		Engine.RegisterScene("AssassinMenuBundleMenu", delegate { Scene(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop"); });
+		Engine.RegisterScene("AssassinMenuBundleMenu", Menu);
 		Engine.RegisterScene("AssassinMainLoad", Game);
 		Engine.LoadScene("AssassinLoadMainLoop");
 	}
@@ -86,6 +86,18 @@ public static class Host
 	{
 		placed = new Dictionary<string, GameObject>();
 		Script(type, name);
+	}
+
+	// The menu's quest hexes sit on its on-screen object, which is off until the level select.
+	static void Menu()
+	{
+		placed = new Dictionary<string, GameObject>();
+		GameObject onScreen = Place("MenuOnScrnObj", new Vector3());
+		onScreen.active = false;
+		foreach (string part in new[] { "MenuLevelHex", "MenuLevelStar1", "MenuLevelStar2", "MenuLevelStar3", "MenuLevelFirstNos", "MenuLevelSecondNos" })
+			for (int i = 0; i < 19; i++)
+				Child(part + "[" + i + "]", onScreen, new Vector3());
+		Script(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop");
 	}
 
 	// A script on its own object, its inspector references filled.
@@ -278,7 +290,10 @@ public static class Host
 	public static string Inspect(string path)
 	{
 		int dot = path.LastIndexOf('.');
-		foreach (Component c in Named(path.Substring(0, dot)).components)
+		GameObject g = Named(path.Substring(0, dot));
+		List<Object> parts = new List<Object>(g.components);
+		parts.Insert(0, g);
+		foreach (Object c in parts)
 			for (Type t = c.GetType(); t != null; t = t.BaseType)
 			{
 				const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
@@ -304,6 +319,13 @@ public static class Host
 			foreach (object o in (IEnumerable)v)
 				items.Add(Show(o));
 			return "[" + string.Join(", ", items) + "]";
+		}
+		if (v.GetType().IsValueType && !v.GetType().IsPrimitive && !v.GetType().IsEnum)
+		{
+			List<string> parts = new List<string>();
+			foreach (FieldInfo f in v.GetType().GetFields())
+				parts.Add(Show(f.GetValue(v)));
+			return "(" + string.Join(", ", parts) + ")";
 		}
 		return Convert.ToString(v, CultureInfo.InvariantCulture);
 	}

@@ -2445,7 +2445,7 @@ public Transform[] TentSpawnTransfom=new Transform[11];
 //different world spawn transforms
 
 
-public Transform[] IceAgeSpawnTransform=new Transform[16];
+public Transform[] IceAgeSpawnTransform=new Transform[21];
 
 public Transform[] DinoSpawnTransform=new Transform[23];
 
