@@ -63,21 +63,22 @@ public static class Host
 		gun.aim = game.FireAimTargetTrans;
 		gun.aimTarget = game.aimTarget;
 
+		// Two square flight paths over the island, three seagulls starting on them.
 		Transform[][] paths = new Transform[2][];
 		for (int p = 0; p < paths.Length; p++)
 		{
 			paths[p] = new Transform[4];
 			for (int w = 0; w < 4; w++)
-				paths[p][w] = Place("Seagull waypoint " + p + "." + w, new Vector3(60 * (w % 2 == 0 ? 1 : -1) + 200 * p, 30, 60 * (w < 2 ? 1 : -1))).transform;
+				paths[p][w] = Place("SeagullPath" + p + "Waypoint" + w, new Vector3(200 * p + 60 * (w == 0 ? 1 : w == 2 ? -1 : 0), 30, 60 * (w == 1 ? 1 : w == 3 ? -1 : 0))).transform;
 		}
 		Core.waypointList = new UnityArray(paths);
 		for (int s = 0; s < 3; s++)
 		{
-			GameObject gull = Place("Seagull " + s, paths[s % 2][s].position);
+			GameObject gull = Place("Seagull" + s, paths[s % 2][s].position);
 			gull.AddComponent(typeof(Collider));
 			gull.AddComponent(typeof(Rigidbody));
 			SeagullAI ai = (SeagullAI)gull.AddComponent(typeof(SeagullAI));
-			ai.anim = Child("Seagull " + s + " body", gull, new Vector3());
+			ai.anim = Child("Seagull" + s + "Body", gull, new Vector3());
 			ai.anim.AddComponent(typeof(Animation));
 		}
 	}
@@ -309,6 +310,8 @@ public static class Host
 	{
 		if (v == null)
 			return "None";
+		if (v is Component)
+			return ((Component)v).gameObject.name;
 		if (v is Object)
 			return ((Object)v).name;
 		if (v is float)

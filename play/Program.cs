@@ -1,5 +1,6 @@
 // play: starts the game as Unity would, then reads input lines from standard input (see Host.Run)
-// and prints what the screen shows after each; at the end of input the game quits.
+// and prints what the screen shows after each; at the end of input the game quits. The loading
+// screen plays on its own first, frame by frame.
 // dotnet run --project play -- [--version PC|Mac|Iphone|Ipad|Android] [--prefs FILE]
 using System;
 using UnityEngine;
@@ -16,6 +17,8 @@ static class Program
 				prefs = args[i + 1];
 		Host.Boot(version, prefs);
 		Console.WriteLine("started " + version + " " + Screen.width + "x" + Screen.height + ": " + Host.ScreenShows());
+		while (Engine.running.Count + Engine.starting.Count > 0 || Time.time == 0)
+			Console.WriteLine(Host.Run("1"));
 		string line;
 		while ((line = Console.ReadLine()) != null)
 			Console.WriteLine(Host.Run(line));

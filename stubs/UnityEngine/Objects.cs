@@ -215,7 +215,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<KeyValuePair<GameObject, float>> destroying = new List<KeyValuePair<GameObject, float>>();
 		internal static readonly List<Coroutine> starting = new List<Coroutine>();
-		static readonly List<Coroutine> running = new List<Coroutine>();
+		internal static readonly List<Coroutine> running = new List<Coroutine>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static List<MonoBehaviour> waking;
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
