@@ -88,7 +88,9 @@ public static class Host
 		Script(type, name);
 	}
 
-	// The menu's quest hexes sit on its on-screen object, which is off until the level select.
+	// The menu's quest hexes sit on its on-screen object, which is off until the level select, in rows
+	// of six from quest 1 at the bottom left (480x320 points; the menu scales them to the screen). The
+	// buttons, their texts and the loading sign are off until the menu shows them.
 	static void Menu()
 	{
 		placed = new Dictionary<string, GameObject>();
@@ -97,7 +99,12 @@ public static class Host
 		foreach (string part in new[] { "MenuLevelHex", "MenuLevelStar1", "MenuLevelStar2", "MenuLevelStar3", "MenuLevelFirstNos", "MenuLevelSecondNos" })
 			for (int i = 0; i < 19; i++)
 				Child(part + "[" + i + "]", onScreen, new Vector3());
-		Script(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop");
+		for (int i = 1; i < 19; i++)
+			((GUITexture)placed["MenuLevelHex[" + i + "]"].AddComponent(typeof(GUITexture))).pixelInset = new Rect((i - 1) % 6 * 64, (i - 1) / 6 * 64, 64, 64);
+		AssassinMenuMainLoop menu = (AssassinMenuMainLoop)Script(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop");
+		foreach (Behaviour off in new Behaviour[] { menu.MenuPlayAboveImage, menu.MenuPlayButtonImage, menu.MenuAwardsButtonImage, menu.MenuLeaderButtonImage,
+			menu.MenuPlayButtonText, menu.MenuAwardsButtonText, menu.MenuLeaderButtonText, menu.MenuMainLoadImage, menu.MenuMainLoadText })
+			off.enabled = false;
 	}
 
 	// A script on its own object, its inspector references filled.
