@@ -1,0 +1,148 @@
+using UnityEngine;
+using Xunit;
+
+public class ShootingTests
+{
+	// The hunter at the origin, the camera's aim settled along +z: (0.25, 1.36, 40) is in the line, and
+	// beyond the 35 within which an animal runs at the hunter by itself.
+	static WeaponStateController Stand()
+	{
+		Host.Run("put Human 0 0 0");
+		Host.Run("1");
+		return Scene.Script<WeaponStateController>("Human");
+	}
+
+	// The left mouse button pressed for a frame, then let go.
+	static void Click()
+	{
+		Host.Run("1 mouse:0");
+		Host.Run("1");
+	}
+
+	[Fact]
+	public void ShotsSpendBulletsHitTheSabertoothAndTheFifthKillsItForItsAward()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 3, 2);
+		WeaponStateController gun = Stand();
+		for (int shot = 1; shot <= 4; shot++)
+		{
+			Host.Run("put Sabertooth[0] 0.25 1.36 40");
+			Click();
+		}
+		Assert.Equal(4, game.SabertoothHitCount[0]);
+		Assert.True(game.SabertoothRun[0]);
+		Assert.Equal(3, gun.bullets);
+		Assert.Same(game.GunBulletsTexture[3], game.GunBulletsImage.texture);
+		Assert.False(game.SabertoothDying[0]);
+		Host.Run("put Sabertooth[0] 0.25 1.36 40");
+		Click();
+		Assert.True(game.SabertoothDying[0]);
+		Assert.False(game.SabertoothColObj[0].active);
+		Assert.Equal(0, game.QuestSabertoothNo);
+		Assert.Equal(1, PlayerPrefs.GetInt("AwardsDataAmount8"));
+		Click();
+		Assert.Equal(1, PlayerPrefs.GetInt("AwardsDataAmount8"));
+		Assert.Equal(5, game.SabertoothHitCount[0]);
+	}
+
+	[Fact]
+	public void BeyondTheGunsRangeOfSeventyAShotDoesNotHit()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 3, 2);
+		Stand();
+		Host.Run("put Sabertooth[0] 0.6 1.5 75");
+		Click();
+		Assert.Equal(0, game.SabertoothHitCount[0]);
+	}
+
+	[Theory]
+	[InlineData("Iphone")]
+	[InlineData("Ipad")]
+	public void TheFireButtonShootsOnDevices(string version)
+	{
+		DinosaurMainLoop game = Scene.StartQuest(version, 1, 1);
+		WeaponStateController gun = Stand();
+		Host.Run("put ReedBuck[0] 0.25 1.36 40");
+		Host.Run("1 touch:10,10,Began");
+		Assert.Equal(6, gun.bullets);
+		Assert.Equal(1, game.ReedBuckHitCount[0]);
+		Assert.True(game.ReedBuckRun[0]);
+	}
+
+	[Fact]
+	public void AShotLandingNearAnAnimalScaresItIntoARun()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 3, 2);
+		Stand();
+		Host.Run("put Seagull 0 0.25 1.36 40");
+		Host.Run("put Sabertooth[0] 6 0 42");
+		Host.Run("put Mammoth[0] 25 0 30");
+		Click();
+		Assert.True(game.SabertoothRun[0]);
+		Assert.Equal(game.SabertoothRunSpeed, game.SabertoothSpeed[0]);
+		Assert.Equal(0, game.SabertoothHitCount[0]);
+		Assert.False(game.MammothRun[0]);
+	}
+
+	[Fact]
+	public void SevenShotsUseAClipTheNextReloadsAndWithNoClipLeftTheGunIsOutOfAmmo()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		WeaponStateController gun = Stand();
+		for (int shot = 0; shot < 7; shot++)
+			Click();
+		Assert.Equal(0, gun.bullets);
+		Assert.Equal(2, game.GunClipNo);
+		Assert.Equal("2", game.GunClipNo128Text.text);
+		Click();
+		Assert.Equal(7, gun.bullets);
+		Assert.Same(game.GunBulletsTexture[7], game.GunBulletsImage.texture);
+		game.GunClipNo = 0;
+		for (int shot = 0; shot < 7; shot++)
+			Click();
+		Assert.True(game.OutOfAmmo);
+		Click();
+		Assert.Equal(0, gun.bullets);
+		Assert.Same(game.GunBulletsTexture[0], game.GunBulletsImage.texture);
+	}
+
+	[Fact]
+	public void TheGunIsUnholsteredOnFootAndDoesNotFirePausedOrOnTheBike()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		Assert.True(game.GunAimWasOn);
+		WeaponStateController gun = Stand();
+		game.ScrollQuestShow = false;
+		for (int wait = 0; wait < 60 && game.FadingIn; wait++)
+			Host.Run("1");
+		Host.Run("1 key:escape");
+		Assert.True(game.ScrollPauseShow);
+		Click();
+		Assert.Equal(7, gun.bullets);
+
+		game = Scene.StartQuest("PC", 1, 1);
+		gun = Stand();
+		Host.Run("put BikeTransform 0.3 0 0.8");
+		Host.Run("put BikeHitOceanTrans 0 2 0");
+		Host.Run("1");
+		Assert.True(game.BikeMountCutSceneOn);
+		Click();
+		Assert.Equal(7, gun.bullets);
+	}
+
+	[Fact]
+	public void AShotSeagullFallsAndIsGoneTwoSecondsLater()
+	{
+		Scene.StartQuest("PC", 1, 1);
+		Stand();
+		int birds = Core.BirdOnScene;
+		Host.Run("put Seagull 0 0.25 1.36 40");
+		Click();
+		SeagullAI gull = Scene.Script<SeagullAI>("Seagull 0");
+		Assert.True(gull.dead);
+		Assert.True(gull.rigidbody.useGravity);
+		Assert.Equal(birds - 1, Core.BirdOnScene);
+		Host.Run("60");
+		Assert.Null(GameObject.Find("Seagull 0"));
+	}
+}
