@@ -221,17 +221,13 @@ public static class Host
 		string[] words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0)
 			return "";
-		// a name may hold spaces ("Seagull 0")
 		if (words[0] == "put")
 		{
-			int at = words.Length - 3;
-			string name = string.Join(" ", words, 1, at - 1);
-			Named(name).transform.position = new Vector3(Number(words[at]), Number(words[at + 1]), Number(words[at + 2]));
-			return "put " + name + " at " + Named(name).transform.position;
+			Named(words[1]).transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+			return "put " + words[1] + " at " + Named(words[1]).transform.position;
 		}
-		string rest = string.Join(" ", words, 1, words.Length - 1);
 		if (words[0] == "inspect")
-			return "inspect " + rest + " = " + Inspect(rest);
+			return "inspect " + words[1] + " = " + Inspect(words[1]);
 		List<string> keys = new List<string>();
 		Dictionary<string, float> axes = new Dictionary<string, float>();
 		List<int> mouse = new List<int>();

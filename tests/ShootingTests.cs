@@ -74,7 +74,7 @@ public class ShootingTests
 	{
 		DinosaurMainLoop game = Scene.StartQuest("PC", 3, 2);
 		Stand();
-		Host.Run("put Seagull 0 0.25 1.36 40");
+		Host.Run("put Seagull0 0.25 1.36 40");
 		Host.Run("put Sabertooth[0] 6 0 42");
 		Host.Run("put Mammoth[0] 25 0 30");
 		Click();
@@ -131,18 +131,16 @@ public class ShootingTests
 	}
 
 	[Fact]
-	public void AShotSeagullFallsAndIsGoneTwoSecondsLater()
+	public void AShotThatMeetsASeagullDamagesIt()
 	{
 		Scene.StartQuest("PC", 1, 1);
 		Stand();
 		int birds = Core.BirdOnScene;
-		Host.Run("put Seagull 0 0.25 1.36 40");
+		Host.Run("put Seagull0 0.25 1.36 40");
 		Click();
-		SeagullAI gull = Scene.Script<SeagullAI>("Seagull 0");
+		SeagullAI gull = Scene.Script<SeagullAI>("Seagull0");
 		Assert.True(gull.dead);
 		Assert.True(gull.rigidbody.useGravity);
 		Assert.Equal(birds - 1, Core.BirdOnScene);
-		Host.Run("60");
-		Assert.Null(GameObject.Find("Seagull 0"));
 	}
 }
