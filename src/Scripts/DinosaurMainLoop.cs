@@ -381,7 +381,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			{
 				AnimalQuestAlive[6] = true;
 				AnimalQuestAlive[7] = true;
-				AnimalQuestAlive[10] = true;
+				AnimalQuestAlive[9] = true;
 			}
 			if (QuestNo == 17)
 			{
