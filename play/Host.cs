@@ -33,7 +33,8 @@ public static class Host
 		Screen.showCursor = true;
 		QualitySettings.currentLevel = 0;
 		PlayerPrefs.Load(prefs);
-		Engine.RegisterScene("AssassinLoadMainLoop", delegate { Scene(typeof(AssassinLoadMainLoop), "AssassinLoadMainLoop"); });
+		// The loading symbols count from 1; the scene has none at 0.
+		Engine.RegisterScene("AssassinLoadMainLoop", delegate { ((AssassinLoadMainLoop)Scene(typeof(AssassinLoadMainLoop), "AssassinLoadMainLoop")).LoadingSymbolImage[0].enabled = false; });
 		for (int i = 1; i <= 10; i++)
 			Engine.RegisterScene("AssassinMenuBundle" + i, delegate { });
 		Engine.RegisterScene("AssassinMenuBundleMenu", Menu);
@@ -59,6 +60,11 @@ public static class Host
 		Child("CameraRadarTransform", camera, new Vector3(0, -1, 3));
 
 		DinosaurMainLoop game = (DinosaurMainLoop)Script(typeof(DinosaurMainLoop), "DinosaurMainLoop");
+		// The game's screen is off while the scene loads behind the menu; the game shows its HUD.
+		foreach (GameObject g in placed.Values)
+			foreach (Component c in g.components)
+				if (c is GUIElement)
+					((GUIElement)c).enabled = false;
 		WeaponStateController gun = (WeaponStateController)human.GetComponent(typeof(WeaponStateController));
 		gun.aim = game.FireAimTargetTrans;
 		gun.aimTarget = game.aimTarget;
@@ -83,10 +89,10 @@ public static class Host
 		}
 	}
 
-	static void Scene(Type type, string name)
+	static MonoBehaviour Scene(Type type, string name)
 	{
 		placed = new Dictionary<string, GameObject>();
-		Script(type, name);
+		return Script(type, name);
 	}
 
 	// The menu's quest hexes sit on its on-screen object, which is off until the level select, in rows
