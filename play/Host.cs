@@ -143,8 +143,8 @@ public static class Host
 		return typeof(Object).IsAssignableFrom(t) && t.Namespace == "UnityEngine";
 	}
 
-	// A blank object named after the field; one object where a level has one (an animal and its
-	// collider, the hunter, the camera), spread out over the island.
+	// A blank object named after the field; one object where a level has one (an animal, its
+	// collider and the point it looks from, the hunter, the camera), spread out over the island.
 	static Object Placeholder(string name, Type t)
 	{
 		if (!typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject))
@@ -153,7 +153,7 @@ public static class Host
 			asset.name = name;
 			return asset;
 		}
-		string animal = Animal(name, "ColTrans") ?? Animal(name, "ColObj");
+		string animal = Animal(name, "ColTrans") ?? Animal(name, "ColObj") ?? Animal(name, "LookAt");
 		if (animal != null)
 			name = name.Replace("ColTrans", "ColObj");
 		else if (Animal(name, "Obj") != null)
@@ -165,7 +165,8 @@ public static class Host
 			{
 				Transform body = (Transform)Placeholder(animal + name.Substring(name.IndexOf('[')), typeof(Transform));
 				g = Child(name, body.gameObject, new Vector3());
-				g.AddComponent(typeof(Collider));
+				if (!name.Contains("LookAt"))
+					g.AddComponent(typeof(Collider));
 			}
 			else if (typeof(GUIElement).IsAssignableFrom(t))
 				g = Place(name, new Vector3());

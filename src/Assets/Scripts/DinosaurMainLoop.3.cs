@@ -183,7 +183,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	}
 	if (PterdactylDead[i]==true)
 	{
-	if (RaptorRenderer[i].enabled==true)
+	if (PterdactylRenderer[i].enabled==true)
 	{
 	if (PterdactylFadeDead[i]>0)
 	{
@@ -563,7 +563,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	}
 	if (TriceratopsDead[TctLoop]==true)
 	{
-	if (RaptorRenderer[TctLoop].enabled==true)
+	if (TriceratopsRenderer[TctLoop].enabled==true)
 	{
 	if (TriceratopsFadeDead[TctLoop]>0)
 	{
@@ -1258,7 +1258,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	RaptorCallSound[i].Play();
 	for (iLoop=0; iLoop<3; iLoop++)
 	{
-	if (RaptorRun[iLoop]==false && RaptorDead[i]==false && RaptorDying[i]==false)
+	if (RaptorRun[iLoop]==false && RaptorDead[iLoop]==false && RaptorDying[iLoop]==false)
 	{
 	RaptorAnimation[iLoop].CrossFade("RaptorRun");
 	RaptorRun[iLoop]=true;
@@ -2227,7 +2227,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	}
 	if (ParasaurolohusDead[ParLoop]==true)
 	{
-	if (RaptorRenderer[ParLoop].enabled==true)
+	if (ParasaurolohusRenderer[ParLoop].enabled==true)
 	{
 	if (ParasaurolohusFadeDead[ParLoop]>0)
 	{
