@@ -62,6 +62,12 @@ public static class Host
 		WeaponStateController gun = (WeaponStateController)human.GetComponent(typeof(WeaponStateController));
 		gun.aim = game.FireAimTargetTrans;
 		gun.aimTarget = game.aimTarget;
+		// The iPad's joystick is 128 wide (its swipe centres it on the finger), at rest amid the limits the
+		// swipe keeps it in (x -64..64, y 192..320).
+		game.Joystick128Image.pixelInset = game.JoystickOuter128Image.pixelInset = new Rect(0, 256, 128, 128);
+		// The camera's follow target rides on the bike.
+		game.SmoothFollowTarget.parent = game.BikeTransform;
+		game.SmoothFollowTarget.localPosition = new Vector3();
 
 		// Two square flight paths over the island, three seagulls starting on them.
 		Transform[][] paths = new Transform[2][];
@@ -240,7 +246,7 @@ public static class Host
 			if (kind == "key")
 				keys.Add(value.Replace('_', ' '));
 			else if (kind == "axis")
-				axes[value.Split('=')[0]] = Number(value.Split('=')[1]);
+				axes[value.Split('=')[0].Replace('_', ' ')] = Number(value.Split('=')[1]);
 			else if (kind == "mouse")
 				mouse.Add(int.Parse(value));
 			else if (kind == "mousepos")

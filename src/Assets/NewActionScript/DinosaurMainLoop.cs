@@ -224,7 +224,6 @@ public virtual void  ScrollMapUpdate (){
 			ScrollMapImage.enabled = false;
 			ScrollMapObj.SetActiveRecursively(false);			//remove map and all its images
 			if (GunAimWasOn) GunSightImage.enabled = true;		//restore gun gight if aiming was on
-			GunSightImage.enabled = false;
 			OurWeaponStateController.BePaused = false;			//restart weapon state controller
 			OurNormalCharacterMotor.BePaused = false;			//Allow character to move around
 			OurLegAnimator.BePaused = false;					//Animate legs
