@@ -68,6 +68,13 @@ public static class Host
 		WeaponStateController gun = (WeaponStateController)human.GetComponent(typeof(WeaponStateController));
 		gun.aim = game.FireAimTargetTrans;
 		gun.aimTarget = game.aimTarget;
+		// The level art's one water and one ocean collider, tagged as the splashes look for them.
+		foreach (string water in new[] { "Water", "Ocean" })
+		{
+			GameObject pool = Place(water, new Vector3(water == "Water" ? -50 : 50, 0, -50));
+			pool.tag = water;
+			pool.AddComponent(typeof(Collider));
+		}
 
 		// Two square flight paths over the island, three seagulls starting on them.
 		Transform[][] paths = new Transform[2][];

@@ -115,6 +115,6 @@ public class WeaponStateController : MonoBehaviour
 
 	public void UnHolsterGun() { GameObject.Find("DinosaurMainLoop").SendMessage("UnholsterGun", null); }
 
-	// Readies the gun again once the hunter is off the bike.
-	public void ChangeFire() { BePaused = false; }
+	// Readies the gun again once the hunter is off the bike: unpaused and unholstered.
+	public void ChangeFire() { BePaused = false; UnHolsterGun(); }
 }

@@ -285,7 +285,7 @@ private Vector3 forwardVector = Vector3.forward;
 	
 	
 	
-	public AudioSource[] BikeEngineRevSound=new AudioSource[2];
+	public AudioSource[] BikeEngineRevSound=new AudioSource[3];
 	
 	
 	public AudioSource[] PterdactylScreamSound=new AudioSource[1];

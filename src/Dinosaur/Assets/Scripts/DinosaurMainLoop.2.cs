@@ -7,9 +7,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 		{
 		rndIntNo = Random.Range(0, 11);
 		if(PickUpGunClipIsTent[PickedUpGunClipNo])
-			TentPickUpPoUsed[PickedUpGunClipNo] = false;
+			TentPickUpPoUsed[PickUpGunClipActiveNo[PickedUpGunClipNo]] = false;
 		else
-			ShackPickUpPoUsed[PickedUpGunClipNo] = false;
+			ShackPickUpPoUsed[PickUpGunClipActiveNo[PickedUpGunClipNo]] = false;
 		if(rndIntNo < 5)
 			{
 			PickUpGunClipIsTent[PickedUpGunClipNo] = true;
@@ -32,6 +32,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			PickUpGunClipActiveNo[iLoop] = rndIntNo;
 			GunClipTrans[iLoop].position = ShackCollapseGunClipTrans[rndIntNo].position;
 			}
+		PickUpGunClipActive[PickedUpGunClipNo] = true;
 		}
 		
 	public virtual void  UnholsterGun ()

@@ -447,6 +447,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				SafariBehaviourUpdate ();
 				IceAgeBehaviourUpdate ();
 				WaterSplashUpdate();
+				ParachuteUpdate();
 				DeathBloodPoison();
 				QuestTime ();
 				FadeInOut();

@@ -418,9 +418,9 @@ public partial class DinosaurMainLoop : MonoBehaviour {
     public virtual void GasCanSpawn() {
         rndIntNo = UnityEngine.Random.Range(0, 11);
         if (this.PickUpGasCanIsTent[this.PickedUpGasCanNo]) {
-            TentPickUpPoUsed[PickedUpGasCanNo] = false;
+            TentPickUpPoUsed[PickUpGasCanActiveNo[PickedUpGasCanNo]] = false;
         } else {
-            ShackPickUpPoUsed[PickedUpGasCanNo] = false;
+            ShackPickUpPoUsed[PickUpGasCanActiveNo[PickedUpGasCanNo]] = false;
         }
         if (rndIntNo < 5) {
             PickUpGasCanIsTent[this.PickedUpGasCanNo] = true;
@@ -443,5 +443,6 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             PickUpGasCanActiveNo[iLoop] = rndIntNo;
             GasCanTrans[iLoop].position = ShackCollapseGasCanTrans[rndIntNo].position;
         }
+        PickUpGasCanActive[PickedUpGasCanNo] = true;
     }
 }
