@@ -74,6 +74,13 @@ public static class Host
 		// The camera's follow target rides on the bike.
 		game.SmoothFollowTarget.parent = game.BikeTransform;
 		game.SmoothFollowTarget.localPosition = new Vector3();
+		// The level art's one water and one ocean collider, tagged as the splashes look for them.
+		foreach (string water in new[] { "Water", "Ocean" })
+		{
+			GameObject pool = Place(water, new Vector3(water == "Water" ? -50 : 50, 0, -50));
+			pool.tag = water;
+			pool.AddComponent(typeof(Collider));
+		}
 
 		// Two square flight paths over the island, three seagulls starting on them.
 		Transform[][] paths = new Transform[2][];
