@@ -171,11 +171,11 @@ public static class Host
 			asset.name = name;
 			return asset;
 		}
-		string animal = Animal(name, "ColTrans") ?? Animal(name, "ColObj") ?? Animal(name, "LookAt");
+		string animal = Animal(name, "ColTrans") ?? Animal(name, "ColObj") ?? Animal(name, "LookAt"), whole = Animal(name, "Obj");
 		if (animal != null)
 			name = name.Replace("ColTrans", "ColObj");
-		else if (Animal(name, "Obj") != null)
-			name = Animal(name, "Obj") + name.Substring(name.IndexOf('['));
+		else if (whole != null)
+			name = whole + name.Substring(name.IndexOf('['));
 		GameObject g;
 		if (!placed.TryGetValue(name, out g))
 		{

@@ -6,14 +6,21 @@ using Xunit;
 // collider is at (-50, 0, -50), its ocean collider at (50, 0, -50), each reaching up to y 1.
 public class BikeTests
 {
-	// The hunter at the origin within reach of the bike, on land; the mount cut scene runs to its end.
-	static DinosaurMainLoop Mount()
+	// The hunter at the origin with the bike within reach, its sea check at that height; one frame.
+	static DinosaurMainLoop BikeAtHand(string seaHeight)
 	{
 		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
 		Host.Run("put Human 0 0 0");
 		Host.Run("put BikeTransform 0.3 0 0.8");
-		Host.Run("put BikeHitOceanTrans 0 2 0");
+		Host.Run("put BikeHitOceanTrans 0 " + seaHeight + " 0");
 		Host.Run("1");
+		return game;
+	}
+
+	// The hunter at the origin within reach of the bike, on land; the mount cut scene runs to its end.
+	static DinosaurMainLoop Mount()
+	{
+		DinosaurMainLoop game = BikeAtHand("2");
 		Assert.True(game.BikeMountCutSceneOn);
 		Assert.False(game.AssassinOnBike);
 		Host.Run("62");
@@ -90,11 +97,7 @@ public class BikeTests
 	[Fact]
 	public void NoMountWithoutGasOrWhereTheBikeStandsInTheSea()
 	{
-		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
-		Host.Run("put Human 0 0 0");
-		Host.Run("put BikeTransform 0.3 0 0.8");
-		Host.Run("put BikeHitOceanTrans 0 1.2 0");
-		Host.Run("1");
+		DinosaurMainLoop game = BikeAtHand("1.2");
 		Assert.False(game.BikeMountCutSceneOn);
 		Host.Run("put BikeHitOceanTrans 0 2 0");
 		game.GasLevelNo = 0;
