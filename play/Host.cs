@@ -189,7 +189,13 @@ public static class Host
 			else if (typeof(GUIElement).IsAssignableFrom(t))
 				g = Place(name, new Vector3());
 			else
-				g = Place(name, Spread());
+			{
+				// as a level would, the hunter starts out of reach of the animals' spawn points
+				Vector3 at = Spread();
+				while (name.StartsWith("HumanSpawnTransform") && NearAnimalSpawn(at))
+					at = Spread();
+				g = Place(name, at);
+			}
 			if (name.Contains("ShadowTrans"))
 				Child(name + " mesh", g, new Vector3());
 		}
@@ -216,6 +222,14 @@ public static class Host
 		spread++;
 		double angle = spread * 2.39996, radius = 12 * Math.Sqrt(spread);
 		return new Vector3((float)(radius * Math.Cos(angle)), 0, (float)(radius * Math.Sin(angle)));
+	}
+
+	static bool NearAnimalSpawn(Vector3 at)
+	{
+		foreach (KeyValuePair<string, GameObject> p in placed)
+			if (p.Key.Contains("SpawnTransform[") && !p.Key.StartsWith("Human") && Vector3.Distance(p.Value.transform.position, at) < 45)
+				return true;
+		return false;
 	}
 
 	static GameObject Place(string name, Vector3 at)

@@ -232,6 +232,7 @@ namespace UnityEngine
 			scenes.Clear();
 			Time.time = 0;
 			Time.timeScale = 1;
+			Input.lastTapTime = -1;
 			Input.Set(new string[0], new Dictionary<string, float>(), new int[0], new Touch[0]);
 			Input.NextFrame();
 		}

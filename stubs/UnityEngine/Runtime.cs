@@ -59,7 +59,7 @@ namespace UnityEngine
 		static Dictionary<string, float> axes = new Dictionary<string, float>();
 		static HashSet<int> mouse = new HashSet<int>(), lastMouse = new HashSet<int>();
 		static List<Touch> touches = new List<Touch>();
-		static float lastTapTime = -1;
+		internal static float lastTapTime = -1;
 		static int taps;
 
 		public static Vector3 mousePosition;
