@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using UnityArray = UnityScript.Lang.Array;
 
 public static class Host
 {
@@ -81,18 +80,19 @@ public static class Host
 			pool.AddComponent(typeof(Collider));
 		}
 
-		// Two square flight paths over the island, three seagulls starting on them.
-		Transform[][] paths = new Transform[2][];
-		for (int p = 0; p < paths.Length; p++)
+		// The scene's Core with two square flight paths over the island (a path's waypoints are its
+		// children), three seagulls starting on them.
+		Core core = (Core)Place("Core", new Vector3()).AddComponent(typeof(Core));
+		core.flightPaths = new Transform[2];
+		for (int p = 0; p < core.flightPaths.Length; p++)
 		{
-			paths[p] = new Transform[4];
+			core.flightPaths[p] = Place("SeagullPath" + p, new Vector3()).transform;
 			for (int w = 0; w < 4; w++)
-				paths[p][w] = Place("SeagullPath" + p + "Waypoint" + w, new Vector3(200 * p + 60 * (w == 0 ? 1 : w == 2 ? -1 : 0), 30, 60 * (w == 1 ? 1 : w == 3 ? -1 : 0))).transform;
+				Child("SeagullPath" + p + "Waypoint" + w, core.flightPaths[p].gameObject, new Vector3(200 * p + 60 * (w == 0 ? 1 : w == 2 ? -1 : 0), 30, 60 * (w == 1 ? 1 : w == 3 ? -1 : 0)));
 		}
-		Core.waypointList = new UnityArray(paths);
 		for (int s = 0; s < 3; s++)
 		{
-			GameObject gull = Place("Seagull" + s, paths[s % 2][s].position);
+			GameObject gull = Place("Seagull" + s, core.flightPaths[s % 2].GetChild(s).position);
 			gull.AddComponent(typeof(Collider));
 			gull.AddComponent(typeof(Rigidbody));
 			SeagullAI ai = (SeagullAI)gull.AddComponent(typeof(SeagullAI));

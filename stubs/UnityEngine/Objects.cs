@@ -195,6 +195,7 @@ namespace UnityEngine
 		}
 
 		public Transform GetChild(int i) { return children[i]; }
+		public int childCount { get { return children.Count; } }
 
 		public Vector3 TransformDirection(Vector3 v) { return rotation * v; }
 		public Vector3 InverseTransformPoint(Vector3 v) { return Quaternion.Inverse(rotation) * (v - position); }
