@@ -93,14 +93,9 @@ public class GameTests
 	public void GameRestartSetsTheNextQuestUp()
 	{
 		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
-		AssassinMenuMainLoop menu = Scene.Menu;
 		Host.Run("put Human 0 -5 0");
 		Until(() => game.MenuScreen, 90);
-		menu.LevelNo = 3;
-		menu.QuestNo = 10;
-		menu.MainLoad = true;
-		menu.MenuLevelSelectScreen = true;
-		menu.ScrollOpen = true;
+		Scene.PickQuest(3, 10);
 		Until(() => !game.MenuScreen, 100);
 		Assert.Equal(new[] { 2, 4, 12 }, Marked(game));
 		Assert.Equal("Kill 1 Lion", game.Quest3_3Text.text);

@@ -131,6 +131,45 @@ public class ShootingTests
 	}
 
 	[Fact]
+	public void MountingHolstersTheGunSoTheMapClosesWithoutTheSight()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		game.ScrollQuestShow = game.ScrollIntoQuest = false;
+		Stand();
+		Host.Run("put BikeTransform 0.3 0 0.8");
+		Host.Run("put BikeHitOceanTrans 0 2 0");
+		Host.Run("63");
+		Assert.True(game.AssassinOnBike);
+		Host.Run("1 key:m");
+		Host.Run("30");
+		Host.Run("1 key:space");
+		game.ScrollMapAnimation.Stop();
+		Host.Run("1");
+		Assert.False(game.ScrollMapShow || game.GunSightImage.enabled);
+	}
+
+	[Fact]
+	public void ARestartedQuestGivesTheEmptiedGunAFullClip()
+	{
+		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		WeaponStateController gun = Stand();
+		game.GunClipNo = 0;
+		for (int shot = 0; shot < 7; shot++)
+			Click();
+		Assert.True(game.OutOfAmmo);
+		Host.Run("put Human 0 -5 0");
+		Host.Run("90");
+		Assert.True(game.MenuScreen);
+		Scene.PickQuest(1, 1);
+		Host.Run("100");
+		Assert.False(game.MenuScreen);
+		Stand();
+		Click();
+		Assert.Equal(6, gun.bullets);
+		Assert.Same(game.GunBulletsTexture[6], game.GunBulletsImage.texture);
+	}
+
+	[Fact]
 	public void AShotThatMeetsASeagullDamagesIt()
 	{
 		Scene.StartQuest("PC", 1, 1);

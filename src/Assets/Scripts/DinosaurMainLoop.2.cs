@@ -256,8 +256,10 @@ public partial class DinosaurMainLoop : MonoBehaviour
 
 
 		OutOfAmmo = false;
+		OurWeaponStateController.ChangeOutOfAmmoFalse();
 
 		GunBulletsNo = 7;
+		OurWeaponStateController.bullets = GunBulletsNo;
 
 		GunClipNo = 3;
 

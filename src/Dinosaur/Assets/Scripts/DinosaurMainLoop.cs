@@ -724,7 +724,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	        		JoystickOuter128Image.enabled = false;
 	        		Joystick128Image.enabled = false;
 	        		GunBulletsImage.enabled = false;
-	        		GunSightImage.enabled = false;
+	        		HolsterGun();
 				    
 					BikeRealShadow.SetActiveRecursively(false);
 					AssasssinRealShadow.SetActiveRecursively(false);
