@@ -48,7 +48,13 @@ public static class Host
 		foreach (Type t in new[] { typeof(CharacterController), typeof(NormalCharacterMotor), typeof(AlignmentTracker), typeof(LegAnimator),
 			typeof(LegController), typeof(HeadLookController), typeof(ArmIK), typeof(GunAimer), typeof(ExecutionOrderController), typeof(WeaponStateController) })
 			human.AddComponent(t);
-		placed["AssassinObj"] = placed["AssassinTransform"] = placed["player"] = human;
+		placed["AssassinObj"] = placed["AssassinTransform"] = placed["AssassinBikeTransform"] = placed["player"] = human;
+		// The water detector rides on the hunter, inside his collider; the bike's body is on the bike, and
+		// its sea check rides on it, above its base.
+		Child("WaterDetectTransform", human, new Vector3(0, 0.9f, 0));
+		GameObject bike = Place("BikeTransform", Spread());
+		placed["BikeRigidbody"] = bike;
+		Child("BikeHitOceanTrans", bike, new Vector3(0, 1.5f, 0));
 		GameObject camera = Place("GameCamera", new Vector3());
 		camera.AddComponent(typeof(Camera));
 		camera.AddComponent(typeof(T4MCamera));
@@ -72,7 +78,9 @@ public static class Host
 		// The camera's follow target rides on the bike.
 		game.SmoothFollowTarget.parent = game.BikeTransform;
 		game.SmoothFollowTarget.localPosition = new Vector3();
-		// The level art's one water and one ocean collider, tagged as the splashes look for them.
+		// The level art: the island's flat ground at y 0 (plain terrain: untagged, on the default layer),
+		// and one water and one ocean collider, tagged as the splashes look for them.
+		Place("Terrain", new Vector3()).AddComponent(typeof(TerrainCollider));
 		foreach (string water in new[] { "Water", "Ocean" })
 		{
 			GameObject pool = Place(water, new Vector3(water == "Water" ? -50 : 50, 0, -50));
@@ -94,7 +102,7 @@ public static class Host
 		{
 			GameObject gull = Place("Seagull" + s, core.flightPaths[s % 2].GetChild(s).position);
 			gull.AddComponent(typeof(Collider));
-			gull.AddComponent(typeof(Rigidbody));
+			((Rigidbody)gull.AddComponent(typeof(Rigidbody))).useGravity = false;
 			SeagullAI ai = (SeagullAI)gull.AddComponent(typeof(SeagullAI));
 			ai.anim = Child("Seagull" + s + "Body", gull, new Vector3());
 			ai.anim.AddComponent(typeof(Animation));

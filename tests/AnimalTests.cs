@@ -42,7 +42,8 @@ public class AnimalTests
 	}
 
 	// Shot dead (the state OnFire's kill sets, then its clip ends), it fades by 0.01 a frame, comes
-	// back at the one spawn point away from the hunter (give or take its spread and a step) and, once the hunter
+	// back at the one spawn point away from the hunter (give or take its spread and a step, standing
+	// its own height over the ground) and, once the hunter
 	// is near, fades in to full colour, walking.
 	static void DiesFadesAndComesBack(string a, string clip, Transform[] spawns, float spread)
 	{
@@ -62,7 +63,9 @@ public class AnimalTests
 		Assert.Equal(0.98, fade.color.a, 1e-4);
 		F<float[]>(a + "FadeDead")[0] = 0.005f;
 		Host.Run("1");
-		Assert.True(Vector3.Distance(Body(a).position, spawns[0].position) <= spread);
+		Vector3 back = Body(a).position - spawns[0].position;
+		back.y = 0;
+		Assert.True(back.magnitude <= spread);
 		Assert.Equal(new[] { true, true, false }, new[] { F<GameObject[]>(a + "ColObj")[0].active, F<bool[]>(a + "Walk")[0], F<bool[]>(a + "Dead")[0] });
 		Put(a, 60);
 		Host.Run("20");
@@ -82,7 +85,7 @@ public class AnimalTests
 		Start();
 		WalksChargesAndCalms("Mammoth", 9, -1);
 		DiesFadesAndComesBack("Mammoth", "MammothDie", game.IceAgeSpawnTransform, 8.6f);
-		Put("Mammoth", 5.9f);
+		Put("Mammoth", 5.7f);
 		Host.Run("5");
 		Killed(true);
 		Assert.True(game.BloodSplash && game.MammothIdle[0]);

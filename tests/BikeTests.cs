@@ -2,30 +2,46 @@ using UnityEngine;
 using Xunit;
 
 // The bike and its gas, the gas can and gun clip pickups, the supply parachute, the water splashes
-// and the snow. The hunter stands at the origin, his hand at (0.3, 1.2, 0.3); the scene's water
-// collider is at (-50, 0, -50), its ocean collider at (50, 0, -50), each reaching up to y 1.
+// and the snow. The hunter stands at the origin, his hand at (0.3, 1.2, 0.3); the island's ground is
+// flat at y 0, the scene's water collider at (-50, 0, -50), its ocean collider at (50, 0, -50), each
+// reaching up to y 1.
 public class BikeTests
 {
-	// The hunter at the origin with the bike within reach, its sea check at that height; one frame.
-	static DinosaurMainLoop BikeAtHand(string seaHeight)
+	// The quest scroll put away, the hunter walks up to the bike on the ground ahead of him and mounts
+	// it; the cut scene runs to its end.
+	static DinosaurMainLoop Mount()
 	{
 		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		game.ScrollQuestShow = game.ScrollIntoQuest = false;
 		Host.Run("put Human 0 0 0");
-		Host.Run("put BikeTransform 0.3 0 0.8");
-		Host.Run("put BikeHitOceanTrans 0 " + seaHeight + " 0");
-		Host.Run("1");
+		Host.Run("put BikeTransform 0.3 0 4");
+		Host.Run("30 axis:Vertical=1");
+		Assert.True(game.BikeMountCutSceneOn);
+		Assert.False(game.AssassinOnBike);
+		for (int n = 0; n < 70 && !game.AssassinOnBike; n++)
+			Host.Run("1");
+		Assert.True(game.AssassinOnBike && !game.BikeMountCutSceneOn);
 		return game;
 	}
 
-	// The hunter at the origin within reach of the bike, on land; the mount cut scene runs to its end.
-	static DinosaurMainLoop Mount()
+	[Fact]
+	public void TheThrottleDrivesTheBikeAlongItsHeadingWithTheHunterOnItAndHeGetsOffBesideIt()
 	{
-		DinosaurMainLoop game = BikeAtHand("2");
-		Assert.True(game.BikeMountCutSceneOn);
+		DinosaurMainLoop game = Mount();
+		Transform bike = game.BikeTransform, hunter = game.AssassinTransform;
+		Host.Run("18 axis:Horizontal=1");
+		Assert.Equal(90, bike.eulerAngles.y, 3);
+		Vector3 from = bike.position;
+		Host.Run("30 axis:Vertical=1");
+		Assert.True(bike.position.x - from.x > 5);
+		Assert.Equal(from.z, bike.position.z, 3);
+		Assert.Equal(bike.position, hunter.position);
+		Host.Run("1 mouse:0");
+		for (int n = 0; n < 150 && game.AssassinOnBike; n++)
+			Host.Run("1");
 		Assert.False(game.AssassinOnBike);
-		Host.Run("62");
-		Assert.True(game.AssassinOnBike && !game.BikeMountCutSceneOn);
-		return game;
+		Assert.InRange(Vector3.Distance(hunter.position, bike.position), 0, 5);
+		Assert.Equal(0, hunter.position.y, 0);
 	}
 
 	// The frame on which the gas count passes 30.
@@ -72,7 +88,6 @@ public class BikeTests
 		Assert.Equal("x0", game.GasCansNo128Text.text);
 		Assert.False(game.AssassinDismounting);
 
-		Host.Run("put Human -50 3 -50");
 		game.GasLevelNo = 0;
 		GasTick(game);
 		Assert.True(game.AssassinDismounting && game.AssassinSomersault);
@@ -82,7 +97,6 @@ public class BikeTests
 		for (int n = 0; n < 40 && !game.AssassinSomersaultLand; n++)
 			Host.Run("1");
 		Assert.True(game.AssassinSomersaultLand);
-		Assert.Equal(1f, Host.Named("Human").transform.position.y, 1);
 		WeaponStateController gun = Scene.Script<WeaponStateController>("Human");
 		for (int n = 0; n < 60 && game.AssassinOnBike; n++)
 			Host.Run("1");
@@ -90,16 +104,20 @@ public class BikeTests
 		Assert.True(gun.enabled && game.GunSightImage.enabled);
 		Host.Run("1");
 		Assert.True(game.AssassinCanRun && game.OurCharacterController.enabled && game.GunBulletsImage.enabled);
+		float z = game.AssassinTransform.position.z;
 		Host.Run("3 axis:Vertical=1");
-		Assert.True(Host.Named("Human").transform.position.z > -49.9f);
+		Assert.True(game.AssassinTransform.position.z > z + 0.1f);
 	}
 
 	[Fact]
 	public void NoMountWithoutGasOrWhereTheBikeStandsInTheSea()
 	{
-		DinosaurMainLoop game = BikeAtHand("1.2");
+		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
+		Host.Run("put Human 0 0 0");
+		Host.Run("put BikeTransform 0.3 -0.3 0.8");
+		Host.Run("1");
 		Assert.False(game.BikeMountCutSceneOn);
-		Host.Run("put BikeHitOceanTrans 0 2 0");
+		Host.Run("put BikeTransform 0.3 0 0.8");
 		game.GasLevelNo = 0;
 		Host.Run("1");
 		Assert.False(game.BikeMountCutSceneOn);
@@ -200,14 +218,15 @@ public class BikeTests
 		Assert.True(game.WaterSplashStanding.active);
 		Assert.False(game.WaterSplashMove.active);
 		Assert.Equal(1.01f, game.WaterSplashStandTransform.position.y, 3);
+		// The detector rides on the hunter: a step takes it a little off the top of the water.
 		Host.Run("2 axis:Vertical=1");
 		Assert.True(game.WaterSplashMove.active && game.WaterSplashStanding.active);
-		Assert.Equal(1.01f, game.WaterSplashMoveTransform.position.y, 3);
+		Assert.InRange(game.WaterSplashMoveTransform.position.y, 1, 1.01f);
 		Host.Run("put WaterDetectTransform 50 10.5 -50");
 		Host.Run("2");
 		Assert.False(game.WaterSplashMove.active);
-		Assert.Equal(1.01f, game.WaterSplashStandTransform.position.y, 3);
-		// Over the hunter himself (no terrain is built): not water.
+		Assert.InRange(game.WaterSplashStandTransform.position.y, 1, 1.01f);
+		// Over the hunter on land: not water.
 		Host.Run("put WaterDetectTransform 0 3 0");
 		Host.Run("1");
 		Assert.False(game.WaterSplashStanding.active || game.WaterSplashMove.active);

@@ -84,7 +84,6 @@ public class ControlsTests
 	{
 		Play("PC");
 		Host.Run("put BikeTransform 5 0 5");
-		Host.Run("put BikeHitOceanTrans 0 2 0");
 		game.AssassinOnBike = game.BikeHumanOn = game.BikeIsGrounded = true;
 		game.AssassinCanPickUpBike = false;
 		game.SmoothFollowDistance = 3;

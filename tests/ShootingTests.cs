@@ -123,7 +123,6 @@ public class ShootingTests
 		game = Scene.StartQuest("PC", 1, 1);
 		gun = Stand();
 		Host.Run("put BikeTransform 0.3 0 0.8");
-		Host.Run("put BikeHitOceanTrans 0 2 0");
 		Host.Run("1");
 		Assert.True(game.BikeMountCutSceneOn);
 		Click();
@@ -137,7 +136,6 @@ public class ShootingTests
 		game.ScrollQuestShow = game.ScrollIntoQuest = false;
 		Stand();
 		Host.Run("put BikeTransform 0.3 0 0.8");
-		Host.Run("put BikeHitOceanTrans 0 2 0");
 		Host.Run("63");
 		Assert.True(game.AssassinOnBike);
 		Host.Run("1 key:m");

@@ -1,6 +1,6 @@
 // Stand-in for Unity's components (UnityEngine): not Unity's code, written from the game's calls.
 // Art, sound and physics are not rebuilt: clips are blank placeholders of fixed length, sound is
-// silent, and rigidbodies keep the values set on them.
+// silent, and rigidbodies move plainly by their velocity (no collisions but the ground's).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -185,23 +185,48 @@ namespace UnityEngine
 
 	public enum RigidbodyInterpolation { Interpolate = 1 }
 
+	// A force changes the velocity by force / mass over the step; each fixed step a body that isn't
+	// kinematic slows by its drag, falls where useGravity, and moves by its velocity, stopping on the
+	// ground rather than passing down through it. Mass and drag are the stand-in's own plain values.
 	public class Rigidbody : Component
 	{
+		const float mass = 40, drag = 3, gravity = 9.81f;
 		public bool isKinematic;
 		public bool useGravity = true;
 		public Vector3 velocity;
 		public Vector3 centerOfMass;
 		public RigidbodyInterpolation interpolation;
 
-		public void AddRelativeForce(float x, float y, float z) { }
+		// In the body's own frame.
+		public void AddRelativeForce(float x, float y, float z) { velocity = velocity + transform.rotation * new Vector3(x, y, z) * (Time.deltaTime / mass); }
 		public void Sleep() { }
 		public void WakeUp() { }
+
+		internal void Step()
+		{
+			if (isKinematic)
+				return;
+			if (useGravity)
+				velocity.y -= gravity * Time.deltaTime;
+			velocity = velocity * (1 - drag * Time.deltaTime);
+			Vector3 to = transform.position + velocity * Time.deltaTime;
+			float ground;
+			if (Physics.Ground(transform.position, out ground) && to.y < ground)
+			{
+				to.y = ground;
+				velocity.y = 0;
+			}
+			transform.position = to;
+		}
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled = true;
 	}
+
+	// The level's ground, plainly: flat and without end at its transform's height, met by rays from above.
+	public class TerrainCollider : Collider { }
 
 	public class CharacterController : Collider
 	{

@@ -268,6 +268,10 @@ namespace UnityEngine
 						b.StartCoroutine_Auto(r);
 				}
 			Broadcast("FixedUpdate");
+			foreach (GameObject g in objects.ToArray())
+				foreach (Component c in g.components)
+					if (g.active && c is Rigidbody)
+						((Rigidbody)c).Step();
 			Broadcast("Update");
 			foreach (Coroutine c in running.ToArray())
 				if (c.owner.gameObject.destroyed)

@@ -189,7 +189,7 @@ namespace UnityEngine
 		public Transform transform { get { return collider == null ? null : collider.transform; } }
 	}
 
-	// No physics engine: a collider is a sphere of radius 1 about its position.
+	// No physics engine: a collider is a sphere of radius 1 about its position, the ground a flat plane.
 	public class Physics
 	{
 		const float radius = 1;
@@ -211,20 +211,32 @@ namespace UnityEngine
 					if (col == null || !col.enabled)
 						continue;
 					Vector3 centre = col.transform.position, oc = centre - o;
-					float along = Vector3.Dot(oc, dir), off = Vector3.Dot(oc, oc) - along * along;
-					if (off > radius * radius)
-						continue;
-					float t = along - (float)Math.Sqrt(radius * radius - off);
+					float along = Vector3.Dot(oc, dir), off = Vector3.Dot(oc, oc) - along * along, t;
+					if (col is TerrainCollider)
+						t = dir.y < 0 && o.y >= centre.y ? (o.y - centre.y) / -dir.y : -1;
+					else
+						t = off > radius * radius ? -1 : along - (float)Math.Sqrt(radius * radius - off);
 					if (t < 0 || t > l || (hit && t >= h.distance))
 						continue;
 					hit = true;
 					h.collider = col;
 					h.distance = t;
 					h.point = o + dir * t;
-					h.normal = (h.point - centre).normalized;
+					h.normal = col is TerrainCollider ? Vector3.up : (h.point - centre).normalized;
 				}
 			}
 			return hit;
+		}
+
+		// The height of the highest ground at or below p, if there is any.
+		internal static bool Ground(Vector3 p, out float y)
+		{
+			y = float.MinValue;
+			foreach (GameObject g in Engine.objects)
+				foreach (Component c in g.components)
+					if (g.active && c is TerrainCollider && ((Collider)c).enabled && c.transform.position.y <= p.y)
+						y = Math.Max(y, c.transform.position.y);
+			return y > float.MinValue;
 		}
 	}
 }
