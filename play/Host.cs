@@ -19,6 +19,18 @@ public static class Host
 	static Vector3 mousePosition;
 	static int frame;
 
+	// The iPhone's buttons that the scripts hit-test but lay out only for 1024-wide screens, as the scene
+	// would hold them on its 480x320 screen (64x64 at x, y): the menu's main scroll, its level select, the
+	// pause scroll and the fire button, apart, and clear of the menu's quest hexes (x < 384, y < 192) and
+	// of the stick and its ring, which rest at 0, 0 (the game moves the stick).
+	static readonly Dictionary<string, Vector2> iphoneButtons = new Dictionary<string, Vector2>
+	{
+		{ "MenuPlayButtonImage", new Vector2(408, 224) }, { "MenuAwardsButtonImage", new Vector2(408, 152) }, { "MenuLeaderButtonImage", new Vector2(408, 80) },
+		{ "MenuLevelBackButtonImage", new Vector2(16, 256) }, { "MenuBackButtonImage", new Vector2(168, 256) }, { "MenuLevelAdvanceButtonImage", new Vector2(320, 256) },
+		{ "PauseResumeImage", new Vector2(96, 192) }, { "PauseQuestImage", new Vector2(208, 192) }, { "PauseQuitImage", new Vector2(320, 192) },
+		{ "GunClipImage", new Vector2(408, 8) }
+	};
+
 	// A new run of the game on that version (PC, Mac, Iphone, Ipad, Android), up to its first scene.
 	public static void Boot(string version, string prefs)
 	{
@@ -67,6 +79,8 @@ public static class Host
 		WeaponStateController gun = (WeaponStateController)human.GetComponent(typeof(WeaponStateController));
 		gun.aim = game.FireAimTargetTrans;
 		gun.aimTarget = game.aimTarget;
+		// The Sunga of the quest-complete scroll is part of that scroll: it goes when the game turns the scroll off.
+		game.QuestSungaSmImage.transform.parent = game.ScrollQuestObj.transform;
 		// The iPad's joystick is 128 wide (its swipe centres it on the finger), at rest amid the limits the
 		// swipe keeps it in (x -64..64, y 192..320).
 		game.Joystick128Image.pixelInset = game.JoystickOuter128Image.pixelInset = new Rect(0, 256, 128, 128);
@@ -109,7 +123,8 @@ public static class Host
 
 	// The menu's quest hexes sit on its on-screen object, which is off until the level select, in rows
 	// of six from quest 1 at the bottom left (480x320 points; the menu scales them to the screen). The
-	// buttons, their texts and the loading sign are off until the menu shows them.
+	// buttons, their texts and the loading sign are off until the menu shows them; the arrays count from 1,
+	// their [0] elements stay off.
 	static void Menu()
 	{
 		placed = new Dictionary<string, GameObject>();
@@ -122,7 +137,8 @@ public static class Host
 			((GUITexture)placed["MenuLevelHex[" + i + "]"].AddComponent(typeof(GUITexture))).pixelInset = new Rect((i - 1) % 6 * 64, (i - 1) / 6 * 64, 64, 64);
 		AssassinMenuMainLoop menu = (AssassinMenuMainLoop)Script(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop");
 		foreach (Behaviour off in new Behaviour[] { menu.MenuPlayAboveImage, menu.MenuPlayButtonImage, menu.MenuAwardsButtonImage, menu.MenuLeaderButtonImage,
-			menu.MenuPlayButtonText, menu.MenuAwardsButtonText, menu.MenuLeaderButtonText, menu.MenuMainLoadImage, menu.MenuMainLoadText })
+			menu.MenuPlayButtonText, menu.MenuAwardsButtonText, menu.MenuLeaderButtonText, menu.MenuMainLoadImage, menu.MenuMainLoadText,
+			menu.MenuLevelHex[0], menu.MenuLevelStar1[0], menu.MenuLevelStar2[0], menu.MenuLevelStar3[0], menu.MenuLevelFirstNos[0], menu.MenuLevelSecondNos[0] })
 			off.enabled = false;
 	}
 
@@ -202,8 +218,9 @@ public static class Host
 		if (t == typeof(GameObject))
 			return g;
 		Component c = g.GetComponent(t) ?? g.AddComponent(t);
+		Vector2 place;
 		if (c is GUITexture && ((GUITexture)c).pixelInset.width == 0)
-			((GUITexture)c).pixelInset = new Rect(0, 0, 64, 64);
+			((GUITexture)c).pixelInset = version == "Iphone" && iphoneButtons.TryGetValue(name, out place) ? new Rect(place.x, place.y, 64, 64) : new Rect(0, 0, 64, 64);
 		return c;
 	}
 

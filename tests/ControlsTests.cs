@@ -193,6 +193,8 @@ public class ControlsTests
 		Assert.Equal(new Rect(0, 0, 64, 64), game.JoystickImage.pixelInset);
 		Assert.Equal(0, game.OurNormalCharacterMotor.desiredMovementDirection.magnitude);
 		Host.Run("1 touch:30,30,Began");
+		Assert.Equal(7, Scene.Script<WeaponStateController>("Human").bullets);
+		Host.Run("1 touch:440,40,Began");
 		Assert.Equal(6, Scene.Script<WeaponStateController>("Human").bullets);
 		Host.Run("put Human 0 0 0");
 		Host.Run("1 touch:40,280,Began");
@@ -201,6 +203,23 @@ public class ControlsTests
 		Assert.Equal(new Rect(515 / 3f + 100, 330 / 3f + 48, 16, 16), game.MapAssassinImage.pixelInset);
 		Host.Run("1 touch:300,200,Began");
 		Assert.True(game.ScrollMapClose);
+	}
+
+	[Fact]
+	public void OnTheIphoneASwipeTurnsTheHunterAndQuitOnThePauseScrollGoesToTheMenu()
+	{
+		Play("Iphone");
+		Host.Run("1 touch:300,200,Began");
+		Host.Run("1 touch:320,190,Moved");
+		Host.Run("1 touch:340,180,Moved");
+		Assert.Equal(18, Aim("angleH"), 3);
+		Assert.Equal(-18, Aim("angleV"), 3);
+		Host.Run("20");
+		Host.Run("1 touch:300,200,Began");
+		Host.Run("1 touch:300,200,Began");
+		ClipEnds(game.ScrollPauseAnimation);
+		Host.Run("1 touch:350,220,Ended");
+		Assert.True(Scene.Menu.MenuScreen && game.MenuScreen);
 	}
 
 	[Fact]

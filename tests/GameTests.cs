@@ -165,7 +165,8 @@ public class GameTests
 		Assert.Equal("!!Quest Complete!!", game.Quest3_2Text.text);
 	}
 
-	// Quest 17 with its lions and zebra down: the wildebeest is the last kill; the scroll shows the Sunga.
+	// Quest 17 with its lions and zebra down: the wildebeest is the last kill; the scroll shows the Sunga,
+	// which goes with the scroll.
 	[Fact]
 	public void TheSmallScrollShowsTheSungaForQuest17()
 	{
@@ -174,12 +175,16 @@ public class GameTests
 		Host.Run("1");
 		game.QuestLionNo = 0;
 		game.QuestZebraNo = 0;
-		Shoot("WildeBeast[0]", 4, "touch:10,10,Began");
+		Shoot("WildeBeast[0]", 4, "touch:440,40,Began");
 		Assert.True(game.QuestComplete);
 		Assert.Equal(1, Scene.Menu.SungaAmount);
 		OpenScroll(game);
 		Assert.True(game.QuestSungaSmImage.enabled && game.Quest3_2SmText.enabled);
 		Assert.Equal("!!Quest Complete!!", game.Quest3_2SmText.text);
+		Host.Run("1 touch:200,50,Began");
+		game.ScrollQuestAnimation["ScrollClose"].time = 2.99f;
+		Until(() => !game.ScrollQuestShow, 30);
+		Assert.DoesNotContain("QuestSungaSmImage", Host.Run("1"));
 	}
 
 	[Fact]

@@ -237,4 +237,23 @@ public class MenuTests
 		Assert.Equal("", Captured(delegate { Host.Run("1 mousepos:5,5 mouse:0"); }));
 		Assert.False(menu.MenuLevelSelectScreen || menu.ScrollClose || menu.MenuPlayHoverd);
 	}
+
+	[Fact]
+	public void OnTheIphoneAwardsAndLeaderboardCallGameCenterAndQuestOneStarts()
+	{
+		Boot("Iphone", null);
+		FadeEnds();
+		ScrollEnds();
+		Assert.Equal("GameCenter: showAchievements\n", Captured(delegate { Host.Run("1 touch:440,180,Ended"); }).Replace("\r", ""));
+		Assert.Equal("GameCenter: showLeaderboardWithTimeScope AllTime\n", Captured(delegate { Host.Run("1 touch:440,110,Ended"); }).Replace("\r", ""));
+		Host.Run("1 touch:440,250,Ended");
+		ScrollEnds();
+		ScrollEnds();
+		Host.Run("1 touch:30,30,Began");
+		Host.Run("1 touch:30,30,Ended");
+		ScrollEnds();
+		ScrollEnds();
+		Host.Run("3");
+		Assert.Equal(new[] { 1, 1 }, new[] { Scene.Game.LevelNo, Scene.Game.QuestNo });
+	}
 }

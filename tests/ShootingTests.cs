@@ -56,14 +56,14 @@ public class ShootingTests
 	}
 
 	[Theory]
-	[InlineData("Iphone")]
-	[InlineData("Ipad")]
-	public void TheFireButtonShootsOnDevices(string version)
+	[InlineData("Iphone", "440,40")]
+	[InlineData("Ipad", "10,10")]
+	public void TheFireButtonShootsOnDevices(string version, string button)
 	{
 		DinosaurMainLoop game = Scene.StartQuest(version, 1, 1);
 		WeaponStateController gun = Stand();
 		Host.Run("put ReedBuck[0] 0.25 1.36 40");
-		Host.Run("1 touch:10,10,Began");
+		Host.Run("1 touch:" + button + ",Began");
 		Assert.Equal(6, gun.bullets);
 		Assert.Equal(1, game.ReedBuckHitCount[0]);
 		Assert.True(game.ReedBuckRun[0]);

@@ -70,6 +70,7 @@ namespace UnityEngine
 			keys = new HashSet<string>(held, StringComparer.OrdinalIgnoreCase);
 			axes = new Dictionary<string, float>(axisValues);
 			mouse = new HashSet<int>(buttons);
+			List<Touch> last = touches;
 			touches = new List<Touch>();
 			foreach (Touch t in fingers)
 			{
@@ -77,6 +78,13 @@ namespace UnityEngine
 				{
 					taps = Time.time - lastTapTime <= doubleTapTime ? taps + 1 : 1;
 					lastTapTime = Time.time;
+				}
+				// A moved finger gives its movement since the last frame, in pixels, to the mouse axes, as
+				// Unity does on a phone (the game clamps them to -1..1: a pixel a frame turns at full speed).
+				if (t.phase == TouchPhase.Moved && touches.Count < last.Count)
+				{
+					axes["Mouse X"] = t.position.x - last[touches.Count].position.x;
+					axes["Mouse Y"] = t.position.y - last[touches.Count].position.y;
 				}
 				touches.Add(t.Counted(touches.Count, taps));
 			}
