@@ -60,6 +60,8 @@ public static class Host
 		foreach (Type t in new[] { typeof(CharacterController), typeof(NormalCharacterMotor), typeof(AlignmentTracker), typeof(LegAnimator),
 			typeof(LegController), typeof(HeadLookController), typeof(ArmIK), typeof(GunAimer), typeof(ExecutionOrderController), typeof(WeaponStateController) })
 			human.AddComponent(t);
+		// The hunter is on the Ignore Raycast layer, as a character's controller is: a ray without a mask passes through him.
+		human.layer = 2;
 		placed["AssassinObj"] = placed["AssassinTransform"] = placed["AssassinBikeTransform"] = placed["player"] = human;
 		// The water detector rides on the hunter, inside his collider; the bike's body is on the bike, and
 		// its sea check rides on it, above its base.
@@ -93,11 +95,12 @@ public static class Host
 		game.SmoothFollowTarget.parent = game.BikeTransform;
 		game.SmoothFollowTarget.localPosition = new Vector3();
 		// The level art: the island's flat ground at y 0 (plain terrain: untagged, on the default layer),
-		// and one water and one ocean collider, tagged as the splashes look for them.
+		// and one water and one ocean collider, tagged as the splashes look for them, their tops at y 0.5:
+		// under the hunter's water detector when he wades in.
 		Place("Terrain", new Vector3()).AddComponent(typeof(TerrainCollider));
 		foreach (string water in new[] { "Water", "Ocean" })
 		{
-			GameObject pool = Place(water, new Vector3(water == "Water" ? -50 : 50, 0, -50));
+			GameObject pool = Place(water, new Vector3(water == "Water" ? -50 : 50, -0.5f, -50));
 			pool.tag = water;
 			pool.AddComponent(typeof(Collider));
 		}
@@ -163,7 +166,7 @@ public static class Host
 			if (t == typeof(bool) && f.Name == version + "Version")
 				f.SetValue(b, true);
 			else if (t == typeof(LayerMask))
-				f.SetValue(b, (LayerMask)(-1));
+				f.SetValue(b, (LayerMask)~(1 << 2)); // every layer but Ignore Raycast, the hunter's
 			else if (human != null && f.Name.StartsWith("Our") && typeof(Component).IsAssignableFrom(t) && human.GetComponent(t) != null)
 				f.SetValue(b, human.GetComponent(t));
 			else if (t.IsArray && Blank(t.GetElementType()) && f.GetValue(b) != null)

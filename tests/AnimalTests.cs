@@ -108,10 +108,23 @@ public class AnimalTests
 		Start();
 		WalksChargesAndCalms("Triceratops", 9, -1);
 		DiesFadesAndComesBack("Triceratops", "TriceratopsDie", game.DinoSpawnTransform, 0.1f);
+		// (one already charging turns to him over a frame or two)
 		Put("Triceratops", 5.2f);
-		Host.Run("5");
+		Host.Run("8");
 		Killed(true);
 		Assert.True(game.BloodSplash);
+	}
+
+	// Put near enough that it attacks on its first step of the charge (from farther off it may overtake
+	// the point it looks at, or leap, and pass him by, by chance), it lunges at him, close to the ground.
+	[Fact]
+	public void TheDilophosaurusPoisonsTheHunter()
+	{
+		Start();
+		Put("Dilophosaurus", 2);
+		Host.Run("12");
+		Killed(true);
+		Assert.True(game.BloodPosion && game.BloodPosionImage.enabled);
 	}
 
 	[Fact]

@@ -3,8 +3,8 @@ using Xunit;
 
 // The bike and its gas, the gas can and gun clip pickups, the supply parachute, the water splashes
 // and the snow. The hunter stands at the origin, his hand at (0.3, 1.2, 0.3); the island's ground is
-// flat at y 0, the scene's water collider at (-50, 0, -50), its ocean collider at (50, 0, -50), each
-// reaching up to y 1.
+// flat at y 0, the scene's water collider at (-50, -0.5, -50), its ocean collider at (50, -0.5, -50),
+// each reaching up to y 0.5, under the water detector that rides 0.9 up on the hunter.
 public class BikeTests
 {
 	// The quest scroll put away, the hunter walks up to the bike on the ground ahead of him and mounts
@@ -192,7 +192,7 @@ public class BikeTests
 		Host.Run("1");
 		Assert.Equal(y - 0.1f, game.ParachuteTransform.position.y, 3);
 
-		Host.Run("put ParachuteTransform -50 1.4 -50");
+		Host.Run("put ParachuteTransform -50 0.9 -50");
 		Host.Run("1");
 		Assert.True(game.ParachuteGround && !game.ParachuteAir && !game.ParachuteTopObj.active && game.ParachuteCreateObj.active);
 		game.ParachuteLandWait = 1;
@@ -212,22 +212,21 @@ public class BikeTests
 	public void SplashesShowOverWaterAndOceanAndGoElsewhereAndSnowNearItsCentre()
 	{
 		DinosaurMainLoop game = Scene.StartQuest("PC", 1, 1);
-		Host.Run("put Human 0 0 0");
-		Host.Run("put WaterDetectTransform -50 3 -50");
-		Host.Run("1");
+		game.ScrollQuestShow = game.ScrollIntoQuest = false;
+		// He walks into the lake: a splash where he moves and one where he stands, at the water's top.
+		Host.Run("put Human -50 0 -53");
+		Host.Run("30 axis:Vertical=1");
+		Assert.True(game.WaterSplashMove.active && game.WaterSplashStanding.active);
+		Assert.InRange(game.WaterSplashMoveTransform.position.y, 0.5f, 0.51f);
+		Host.Run("2");
 		Assert.True(game.WaterSplashStanding.active);
 		Assert.False(game.WaterSplashMove.active);
-		Assert.Equal(1.01f, game.WaterSplashStandTransform.position.y, 3);
-		// The detector rides on the hunter: a step takes it a little off the top of the water.
-		Host.Run("2 axis:Vertical=1");
+		Assert.Equal(0.51f, game.WaterSplashStandTransform.position.y, 3);
+		Host.Run("put Human 50 0 -53");
+		Host.Run("30 axis:Vertical=1");
 		Assert.True(game.WaterSplashMove.active && game.WaterSplashStanding.active);
-		Assert.InRange(game.WaterSplashMoveTransform.position.y, 1, 1.01f);
-		Host.Run("put WaterDetectTransform 50 10.5 -50");
-		Host.Run("2");
-		Assert.False(game.WaterSplashMove.active);
-		Assert.InRange(game.WaterSplashStandTransform.position.y, 1, 1.01f);
-		// Over the hunter on land: not water.
-		Host.Run("put WaterDetectTransform 0 3 0");
+		// On land: not water.
+		Host.Run("put Human 0 0 0");
 		Host.Run("1");
 		Assert.False(game.WaterSplashStanding.active || game.WaterSplashMove.active);
 

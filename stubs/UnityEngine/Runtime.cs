@@ -201,8 +201,10 @@ namespace UnityEngine
 	public class Physics
 	{
 		const float radius = 1;
+		const int ignoreRaycastLayer = 2;
 
-		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l) { return Raycast(o, d, out h, l, -1); }
+		// Without a mask, as Unity's default, a ray passes through the Ignore Raycast layer.
+		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l) { return Raycast(o, d, out h, l, ~(1 << ignoreRaycastLayer)); }
 
 		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l, int m)
 		{
