@@ -20,11 +20,11 @@ public static class Host
 
 	// The iPhone's buttons that the scripts hit-test but lay out only for 1024-wide screens, as the scene
 	// would hold them on its 480x320 screen (64x64 at x, y): the menu's main scroll, its level select, the
-	// pause scroll and the fire button, apart, and clear of the menu's quest hexes (x < 384, y < 192) and
-	// of the stick and its ring, which rest at 0, 0 (the game moves the stick).
+	// pause scroll and the fire button, apart; the menu's clear of its quest hexes (64 <= x < 448, y < 192),
+	// the game's of the stick and its ring, which rest at 0, 0 (the game moves the stick).
 	static readonly Dictionary<string, Vector2> iphoneButtons = new Dictionary<string, Vector2>
 	{
-		{ "MenuPlayButtonImage", new Vector2(408, 224) }, { "MenuAwardsButtonImage", new Vector2(408, 152) }, { "MenuLeaderButtonImage", new Vector2(408, 80) },
+		{ "MenuPlayButtonImage", new Vector2(408, 224) }, { "MenuAwardsButtonImage", new Vector2(0, 152) }, { "MenuLeaderButtonImage", new Vector2(0, 80) },
 		{ "MenuLevelBackButtonImage", new Vector2(16, 256) }, { "MenuBackButtonImage", new Vector2(168, 256) }, { "MenuLevelAdvanceButtonImage", new Vector2(320, 256) },
 		{ "PauseResumeImage", new Vector2(96, 192) }, { "PauseQuestImage", new Vector2(208, 192) }, { "PauseQuitImage", new Vector2(320, 192) },
 		{ "GunClipImage", new Vector2(408, 8) }
@@ -133,7 +133,8 @@ public static class Host
 	}
 
 	// The menu's quest hexes sit on its on-screen object, which is off until the level select, in rows
-	// of six from quest 1 at the bottom left (480x320 points; the menu scales them to the screen). The
+	// of six from quest 1 at the bottom left, one hex in from the left (480x320 points; the menu scales
+	// them to the screen), so that on every screen they lie clear of the buttons shown with them. The
 	// buttons, their texts and the loading sign are off until the menu shows them; the arrays count from 1,
 	// their [0] elements stay off.
 	static void Menu()
@@ -145,7 +146,7 @@ public static class Host
 			for (int i = 0; i < 19; i++)
 				Child(part + "[" + i + "]", onScreen, new Vector3());
 		for (int i = 1; i < 19; i++)
-			((GUITexture)placed["MenuLevelHex[" + i + "]"].AddComponent(typeof(GUITexture))).pixelInset = new Rect((i - 1) % 6 * 64, (i - 1) / 6 * 64, 64, 64);
+			((GUITexture)placed["MenuLevelHex[" + i + "]"].AddComponent(typeof(GUITexture))).pixelInset = new Rect(64 + (i - 1) % 6 * 64, (i - 1) / 6 * 64, 64, 64);
 		AssassinMenuMainLoop menu = (AssassinMenuMainLoop)Script(typeof(AssassinMenuMainLoop), "AssasinMenuMainLoop");
 		foreach (Behaviour off in new Behaviour[] { menu.MenuPlayAboveImage, menu.MenuPlayButtonImage, menu.MenuAwardsButtonImage, menu.MenuLeaderButtonImage,
 			menu.MenuPlayButtonText, menu.MenuAwardsButtonText, menu.MenuLeaderButtonText, menu.MenuMainLoadImage, menu.MenuMainLoadText,

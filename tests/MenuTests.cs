@@ -67,7 +67,7 @@ public class MenuTests
 		string screen = Boot("PC", Saved("Level1DataAmount1=2", "Level1DataAmount2=5", "Level2DataAmount3=1", "SungaAmount=4"));
 		Assert.Equal(1.3f, menu.TScreenX);
 		Assert.Equal(new Rect(455, 435, 64, 64), menu.MenuPlayButtonImage.pixelInset);
-		Assert.Equal(293.2, menu.MenuLevelHex[2].pixelInset.x, 3);
+		Assert.Equal(376.4, menu.MenuLevelHex[2].pixelInset.x, 3);
 		Assert.Equal(83.2, menu.MenuLevelHex[2].pixelInset.width, 3);
 		Assert.Equal(new[] { 2, 3, 0 }, new[] { menu.Level1Stars[1], menu.Level1Stars[2], menu.Level1Stars[3] });
 		Assert.Equal(new[] { true, true, false }, new[] { menu.Level1Unlocked[1], menu.Level1Unlocked[2], menu.Level1Unlocked[3] });
@@ -107,16 +107,16 @@ public class MenuTests
 		ScrollEnds();
 		ScrollEnds();
 		Assert.True(menu.MenuLevelBackButtonImage.enabled && menu.MenuLevelAdvanceButtonImage.enabled);
-		Host.Run("1 mousepos:215,190 mouse:0");
+		Host.Run("1 mousepos:335,217 mouse:0");
 		Assert.False(menu.MainLoad || menu.ScrollClose);
 		Host.Run("1 mousepos:200,370");
 		Host.Run("1 mouse:0");
 		Assert.Equal(1, menu.LevelNo);
 		ScrollEnds();
 		ScrollEnds();
-		Host.Run("1 mousepos:420,200 mouse:0");
+		Host.Run("1 mousepos:501,217 mouse:0");
 		Assert.False(menu.MainLoad || menu.ScrollClose);
-		Host.Run("1 mousepos:330,200");
+		Host.Run("1 mousepos:418,217");
 		Assert.True(menu.MenuHexHoverd[2]);
 		Assert.Equal(menu.MenuQuestTouchButtonColour, menu.MenuLevelFirstNos[2].color);
 		Host.Run("1 mouse:0");
@@ -130,7 +130,7 @@ public class MenuTests
 	{
 		Boot("Ipad", Saved("Level1DataAmount2=5"));
 		ToLevelSelect("1 touch:470,450,Ended");
-		Host.Run("1 touch:330,200,Moved");
+		Host.Run("1 touch:418,217,Moved");
 		Assert.True(menu.MenuHexHoverd[2]);
 		Host.Run("1 touch:840,370,Began");
 		Assert.Equal(2, menu.LevelNo);
@@ -139,7 +139,7 @@ public class MenuTests
 		Host.Run("1 touch:200,370,Began");
 		ScrollEnds();
 		ScrollEnds();
-		Host.Run("1 touch:420,200,Ended");
+		Host.Run("1 touch:501,217,Ended");
 		Assert.False(menu.MainLoad);
 		Host.Run("1 touch:250,230,Began");
 		Assert.True(menu.MenuMainReturn && menu.ScrollClose);
@@ -156,7 +156,7 @@ public class MenuTests
 	{
 		Boot("PC", Saved("Level1DataAmount2=5"));
 		ToLevelSelect("1 mousepos:480,150 mouse:0");
-		Host.Run("1 mousepos:330,200 mouse:0");
+		Host.Run("1 mousepos:418,217 mouse:0");
 		ScrollEnds();
 		string screen = ScrollEnds();
 		Assert.Contains("MenuMainLoadImage", screen);
@@ -168,7 +168,7 @@ public class MenuTests
 
 		Host.Named("AssasinMenuMainLoop").SendMessage("MenuRestart", 1);
 		ToLevelSelect("1 mousepos:480,150 mouse:0");
-		Host.Run("1 mousepos:215,190 mouse:0");
+		Host.Run("1 mousepos:335,217 mouse:0");
 		ScrollEnds();
 		ScrollEnds();
 		Assert.False(menu.MenuScreen || menu.MenuMainLoadImage.enabled);
@@ -244,13 +244,13 @@ public class MenuTests
 		Boot("Iphone", null);
 		FadeEnds();
 		ScrollEnds();
-		Assert.Equal("GameCenter: showAchievements\n", Captured(delegate { Host.Run("1 touch:440,180,Ended"); }).Replace("\r", ""));
-		Assert.Equal("GameCenter: showLeaderboardWithTimeScope AllTime\n", Captured(delegate { Host.Run("1 touch:440,110,Ended"); }).Replace("\r", ""));
+		Assert.Equal("GameCenter: showAchievements\n", Captured(delegate { Host.Run("1 touch:30,180,Ended"); }).Replace("\r", ""));
+		Assert.Equal("GameCenter: showLeaderboardWithTimeScope AllTime\n", Captured(delegate { Host.Run("1 touch:30,110,Ended"); }).Replace("\r", ""));
 		Host.Run("1 touch:440,250,Ended");
 		ScrollEnds();
 		ScrollEnds();
-		Host.Run("1 touch:30,30,Began");
-		Host.Run("1 touch:30,30,Ended");
+		Host.Run("1 touch:96,32,Began");
+		Host.Run("1 touch:96,32,Ended");
 		ScrollEnds();
 		ScrollEnds();
 		Host.Run("3");
