@@ -205,10 +205,14 @@ public class ControlsTests
 	}
 
 	[Fact]
-	public void OnTheIphoneASwipeTurnsTheHunterAndQuitOnThePauseScrollGoesToTheMenu()
+	public void OnTheIphoneASwipeAfterAShotTurnsTheHunterAndQuitOnThePauseScrollGoesToTheMenu()
 	{
 		Play("Iphone");
+		// The fire button's tap, then a swipe begun elsewhere: a new first tap, not a double tap.
+		Host.Run("1 touch:440,40,Began");
+		Host.Run("1");
 		Host.Run("1 touch:300,200,Began");
+		Assert.False(game.ScrollPauseShow);
 		Host.Run("1 touch:320,190,Moved");
 		Host.Run("1 touch:340,180,Moved");
 		Assert.Equal(18, Aim("angleH"), 3);

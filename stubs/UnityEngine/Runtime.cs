@@ -54,12 +54,13 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		const float doubleTapTime = 0.5f;
+		const float doubleTapTime = 0.5f, doubleTapDistance = 50;
 		static HashSet<string> keys = new HashSet<string>(), lastKeys = new HashSet<string>();
 		static Dictionary<string, float> axes = new Dictionary<string, float>();
 		static HashSet<int> mouse = new HashSet<int>(), lastMouse = new HashSet<int>();
 		static List<Touch> touches = new List<Touch>();
 		internal static float lastTapTime = -1;
+		static Vector2 lastTapPosition;
 		static int taps;
 
 		public static Vector3 mousePosition;
@@ -74,10 +75,12 @@ namespace UnityEngine
 			touches = new List<Touch>();
 			foreach (Touch t in fingers)
 			{
+				// A tap is the next one only soon after the last and near where it landed, as on a phone.
 				if (t.phase == TouchPhase.Began)
 				{
-					taps = Time.time - lastTapTime <= doubleTapTime ? taps + 1 : 1;
+					taps = Time.time - lastTapTime <= doubleTapTime && Vector3.Distance(t.position, lastTapPosition) <= doubleTapDistance ? taps + 1 : 1;
 					lastTapTime = Time.time;
+					lastTapPosition = t.position;
 				}
 				// A moved finger gives its movement since the last frame, in pixels, to the mouse axes, as
 				// Unity does on a phone (the game clamps them to -1..1: a pixel a frame turns at full speed).
