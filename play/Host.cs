@@ -167,7 +167,7 @@ public static class Host
 			if (t == typeof(bool) && f.Name == version + "Version")
 				f.SetValue(b, true);
 			else if (t == typeof(LayerMask))
-				f.SetValue(b, (LayerMask)~(1 << 2)); // every layer but Ignore Raycast, the hunter's
+				f.SetValue(b, (LayerMask)Physics.DefaultRaycastLayers); // every layer but Ignore Raycast, the hunter's
 			else if (human != null && f.Name.StartsWith("Our") && typeof(Component).IsAssignableFrom(t) && human.GetComponent(t) != null)
 				f.SetValue(b, human.GetComponent(t));
 			else if (t.IsArray && Blank(t.GetElementType()) && f.GetValue(b) != null)

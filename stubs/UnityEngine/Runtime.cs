@@ -204,10 +204,10 @@ namespace UnityEngine
 	public class Physics
 	{
 		const float radius = 1;
-		const int ignoreRaycastLayer = 2;
+		// Every layer but Ignore Raycast (2): a ray without a mask passes through that layer, as in Unity.
+		public const int DefaultRaycastLayers = ~(1 << 2);
 
-		// Without a mask, as Unity's default, a ray passes through the Ignore Raycast layer.
-		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l) { return Raycast(o, d, out h, l, ~(1 << ignoreRaycastLayer)); }
+		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l) { return Raycast(o, d, out h, l, DefaultRaycastLayers); }
 
 		public static bool Raycast(Vector3 o, Vector3 d, out RaycastHit h, float l, int m)
 		{
