@@ -69,7 +69,7 @@ public class MenuTests
 		Assert.Equal(new Rect(455, 435, 64, 64), menu.MenuPlayButtonImage.pixelInset);
 		Assert.Equal(376.4, menu.MenuLevelHex[2].pixelInset.x, 3);
 		Assert.Equal(83.2, menu.MenuLevelHex[2].pixelInset.width, 3);
-		Assert.Equal(new[] { 2, 3, 0 }, new[] { menu.Level1Stars[1], menu.Level1Stars[2], menu.Level1Stars[3] });
+		Assert.Equal(new[] { 2, 0, 0 }, new[] { menu.Level1Stars[1], menu.Level1Stars[2], menu.Level1Stars[3] });
 		Assert.Equal(new[] { true, true, false }, new[] { menu.Level1Unlocked[1], menu.Level1Unlocked[2], menu.Level1Unlocked[3] });
 		Assert.True(menu.Level2Unlocked[3] && !menu.Level2Unlocked[1] && menu.Level2Stars[3] == 1);
 		Assert.Equal("FadeOutImage, MenuBackGroundImage, \"4\", MenuSungaImage", screen.Substring(screen.IndexOf("FadeOutImage")));
@@ -209,6 +209,12 @@ public class MenuTests
 		}
 		Assert.Equal(new[] { 3, 2, 1 }, new[] { stars[1], stars[3], stars[4] });
 		Assert.Equal(new[] { 5, 0 }, new[] { PlayerPrefs.GetInt("Level1DataAmount5"), menu.SungaAmount });
+		// replayed, quest 4 leaves the next one's result as it was
+		menu.QuestNo = 5;
+		Host.Named("AssasinMenuMainLoop").SendMessage("QuestComplete", 2);
+		menu.QuestNo = 4;
+		Host.Named("AssasinMenuMainLoop").SendMessage("QuestComplete", 1);
+		Assert.Equal(2, PlayerPrefs.GetInt("Level1DataAmount5"));
 		menu.QuestNo = 18;
 		string said = Captured(delegate { Host.Named("AssasinMenuMainLoop").SendMessage("QuestComplete", 2); });
 		Assert.True(menu.Level2Unlocked[1]);

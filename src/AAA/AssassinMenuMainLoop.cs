@@ -1105,17 +1105,17 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             Level1Stars[iLoop] = GetLevel1Data[iLoop];
             if (Level1Stars[iLoop] > 3)
             {
-                Level1Stars[iLoop] = 3;
+                Level1Stars[iLoop] = 0;
             }
             Level2Stars[iLoop] = GetLevel2Data[iLoop];
             if (Level2Stars[iLoop] > 3)
             {
-                Level2Stars[iLoop] = 3;
+                Level2Stars[iLoop] = 0;
             }
             Level3Stars[iLoop] = GetLevel3Data[iLoop];
             if (Level3Stars[iLoop] > 3)
             {
-                Level3Stars[iLoop] = 3;
+                Level3Stars[iLoop] = 0;
             }
             iLoop = (iLoop + 1);
         }
@@ -1489,6 +1489,10 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             {
                 GameCenterBinding.reportScore((long)SungaAmount, "Dino_Assassin_Sunga_HD");
             }
+        }
+        if (UnityEngine.PlayerPrefs.GetInt((QuestNo < 18) ? ("Level" + LevelNo + "DataAmount" + (QuestNo + 1)) : ("Level" + (LevelNo + 1) + "DataAmount1")) >= 1)
+        {
+            return;
         }
         if (LevelNo == 1)
         {
