@@ -37,6 +37,7 @@ public static class Host
 		Core.BirdOnScene = 0;
 		Host.version = version;
 		frame = 0;
+		spread = 0;
 		mousePosition = new Vector3();
 		Screen.width = version == "Iphone" ? 480 : 1024;
 		Screen.height = version == "Iphone" ? 320 : 768;

@@ -188,9 +188,11 @@ public class MenuTests
 		Host.Named("AssasinMenuMainLoop").SendMessage("MenuRestart", 1);
 		Assert.True(menu.MenuScreen && menu.FadingIn && menu.FadeOutImage.enabled);
 		Assert.Equal(0.5, menu.FadeOutImage.color.a, 3);
+		Vector3 scroll = menu.MenuScrollObj.transform.position;
 		Engine.Quit();
 
 		Boot("Ipad", prefs);
+		Assert.Equal(scroll, menu.MenuScrollObj.transform.position);
 		Assert.Equal(3, menu.Level1Stars[17]);
 		Assert.True(menu.Level1Unlocked[18]);
 		Assert.Equal("3", menu.MenuSungaText.text);
