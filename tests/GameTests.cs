@@ -225,6 +225,6 @@ public class GameTests
 		Host.Run("1 mousepos:470,350 mouse:0");
 		Until(() => game.MenuScreen, 10);
 		Assert.True(Scene.Menu.MenuScreen);
-		Assert.False(game.AssassinObj.active);
+		Assert.False(game.AssassinObj.active || game.FadingOut);
 	}
 }

@@ -400,7 +400,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             fadeOutColor.a = Alpha;
             FadeOutImage.color = fadeOutColor;
             if (FadeOutImage.color.a >= 1) {
-                FadingIn = false;
+                FadingOut = false;
                 FadeOutImage.enabled = false;
                 PauseResumeImage.enabled = false;
                 PauseQuestImage.enabled = false;
