@@ -84,6 +84,12 @@ public class AnimalTests
 	{
 		Start();
 		WalksChargesAndCalms("Mammoth", 9, -1);
+		// a charging rhino keeps the heading it turns to
+		Put("WoolyRhino", 9);
+		Host.Run("1");
+		Assert.True(game.WoolyRhinoRun[0]);
+		Assert.Equal(Body("WoolyRhino").eulerAngles.y, game.WoolyRhinoDirX[0], 2);
+		Put("WoolyRhino", 50);
 		DiesFadesAndComesBack("Mammoth", "MammothDie", game.IceAgeSpawnTransform, 8.6f);
 		Put("Mammoth", 5.7f);
 		Host.Run("5");

@@ -480,7 +480,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 						MegalocerosIdleCount[MegLoop] = (int)MegalocerosIdleCount[MegLoop]+1;
 					}
 				}
-				if(!(AnimalDistance>=MegalocerosAttackDist[MegLoop])&&!(MegalocerosRun[MegLoop]))
+				if(!(AnimalDistance>=MegalocerosAttackDist[MegLoop])&&!(MegalocerosRun[MegLoop])&&!(AssassinDie))
 				{
 					MegalocerosAttack[MegLoop] = true;
 					MegalocerosAttackFocus = 0.125f;
@@ -813,7 +813,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 						SabertoothIdleCount[SabLoop] = (int)SabertoothIdleCount[SabLoop]+1;
 					}
 				}
-				if(!(AnimalDistance>=SabertoothAttackDist[SabLoop])&&!(SabertoothRun[SabLoop]))
+				if(!(AnimalDistance>=SabertoothAttackDist[SabLoop])&&!(SabertoothRun[SabLoop])&&!(AssassinDie))
 				{
 					SabertoothAttackFocus = 0.125f;
 					SabertoothAnimation[SabLoop].CrossFade("SabertoothRun");
@@ -1242,6 +1242,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					{
 						WoolyRhinoFaceJeep[WooLoop].position = Vector3.Lerp(WoolyRhinoFaceJeep[WooLoop].position,AssassinTransform.position,WoolyRhinoAttackFocus);
 						WoolyRhinoLookAt[WooLoop].LookAt(WoolyRhinoFaceJeep[WooLoop]);
+						WoolyRhinoDirX[WooLoop] = WoolyRhinoLookAt[WooLoop].eulerAngles.y;
 						WoolyRhino[WooLoop].rotation = Quaternion.Euler(0f,WoolyRhinoLookAt[WooLoop].eulerAngles.y,0f);
 					}
 				}
