@@ -1499,6 +1499,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	Raptor[0].position=DinoSpawnTransform[rndIntNo].position;
 	AnimalDistance = Vector3.Distance(Raptor[0].position, AssassinTransform.position);
 	}
+	int RaptorNo=i;
 	for (i=0; i<3; i++)
 	{
 	RaptorHitCount[i]=0;
@@ -1545,6 +1546,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	AnimalRot=Quaternion.Euler(RotX, RotY, 0);
 	Raptor[i].rotation=AnimalRot;
 	}
+	i=RaptorNo;
 	}
 	}
 	}

@@ -41,6 +41,7 @@ public class SeagullAI : MonoBehaviour
 		
 	public virtual void  ApplyDamage ()
 		{
+		if(dead == true)return;
 		dead = true;
 		rigidbody.useGravity = true;
 		Vector3 TempVelocity = rigidbody.velocity;

@@ -14,6 +14,7 @@ public class T4MCamera : MonoBehaviour
 		distances[28]=CloseMaxDistance;
 		distances[29]=MiddleMaxDistance;
 		distances[30]=FarMaxDistance;
+		distances[31]=BackgroundMaxDistance;
 		camera.layerCullDistances = distances;
 		}
 		

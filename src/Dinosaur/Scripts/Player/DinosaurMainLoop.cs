@@ -192,6 +192,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				GasLevelNoText.enabled = false;
 				GasCansNoText.enabled = false;
 				GasLevelImage.enabled = false;
+				GasLevelNo128Text.enabled = false;
+				GasCansNo128Text.enabled = false;
+				GasLevel128Image.enabled = false;
 				OffBikeCount = 0;
 				OffBikeNowCount = true;
 				AssassinDismounting = false;
@@ -542,6 +545,10 @@ public partial class DinosaurMainLoop : MonoBehaviour
 								ScrollPauseHoverSound.Play();
 								PauseQuitHovered = true;
 							}
+			        	}
+			        	else
+			        	{
+			        		PauseQuitHovered = false;
 			        	}
 		        	}
 		        }

@@ -34,6 +34,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 ScrollPauseHoverSound.Play();
                                 PauseQuitHovered = true;
                             }
+                        } else {
+                            PauseQuitHovered = false;
                         }
                     }
                 }
