@@ -34,15 +34,22 @@ public class ShootingTests
 		Assert.Equal(3, gun.bullets);
 		Assert.Same(game.GunBulletsTexture[3], game.GunBulletsImage.texture);
 		Assert.False(game.SabertoothDying[0]);
+		Host.Run("put Sabertooth[0] 0.25 1.36 50");
+		Host.Run("1");
 		Host.Run("put Sabertooth[0] 0.25 1.36 40");
 		Click();
 		Assert.True(game.SabertoothDying[0]);
 		Assert.False(game.SabertoothColObj[0].active);
 		Assert.Equal(0, game.QuestSabertoothNo);
 		Assert.Equal(1, PlayerPrefs.GetInt("AwardsDataAmount8"));
+		// a shot through the body at the mammoth behind it neither counts nor wakes it: its 3 s clip ends and it is dead
+		Host.Run("put Mammoth[0] 0.25 1.36 45");
 		Click();
 		Assert.Equal(1, PlayerPrefs.GetInt("AwardsDataAmount8"));
 		Assert.Equal(5, game.SabertoothHitCount[0]);
+		Assert.Equal(1, game.MammothHitCount[0]);
+		Host.Run("90");
+		Assert.True(game.SabertoothDead[0]);
 	}
 
 	[Fact]

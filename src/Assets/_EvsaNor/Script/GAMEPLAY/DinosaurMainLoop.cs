@@ -145,7 +145,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
     
     public virtual void OnFireNearMiss (RayAndHit rayAndHit)
     {
-        if (UnityEngine.Vector3.Distance(Sabertooth[0].position, rayAndHit.hit.point) < NearMissDistance && !SabertoothRun[0]) {
+        if (UnityEngine.Vector3.Distance(Sabertooth[0].position, rayAndHit.hit.point) < NearMissDistance && !SabertoothRun[0] && !SabertoothDying[0] && !SabertoothDead[0]) {
             SabertoothDieSound.Play();
             SabertoothAnimation[0].CrossFade("SabertoothRun");
             SabertoothRun[0] = true;
@@ -156,7 +156,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             SabertoothRunLeap[0] = false;
             SabertoothFaceJeep[0].position = SabertoothLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Mammoth[0].position, rayAndHit.hit.point) < NearMissDistance && !MammothRun[0]) {
+        if (UnityEngine.Vector3.Distance(Mammoth[0].position, rayAndHit.hit.point) < NearMissDistance && !MammothRun[0] && !MammothDying[0] && !MammothDead[0]) {
             MammothDieSound.Play();
             MammothAnimation[0].CrossFade("MammothRun");
             MammothRun[0] = true;
@@ -167,7 +167,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             MammothRunLeap[0] = false;
             MammothFaceJeep[0].position = MammothLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(WoolyRhino[0].position, rayAndHit.hit.point) < NearMissDistance && !WoolyRhinoRun[0]) {
+        if (UnityEngine.Vector3.Distance(WoolyRhino[0].position, rayAndHit.hit.point) < NearMissDistance && !WoolyRhinoRun[0] && !WoolyRhinoDying[0] && !WoolyRhinoDead[0]) {
             WoolyRhinoDieSound.Play();
             WoolyRhinoAnimation[0].CrossFade("WoolyRhinoRun");
             WoolyRhinoRun[0] = true;
@@ -178,7 +178,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             WoolyRhinoRunLeap[0] = false;
             WoolyRhinoFaceJeep[0].position = WoolyRhinoLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Megaloceros[0].position, rayAndHit.hit.point) < NearMissDistance && !MegalocerosRun[0]) {
+        if (UnityEngine.Vector3.Distance(Megaloceros[0].position, rayAndHit.hit.point) < NearMissDistance && !MegalocerosRun[0] && !MegalocerosDying[0] && !MegalocerosDead[0]) {
             MegalocerosDieSound.Play();
             MegalocerosAnimation[0].CrossFade("MegalocerosRun");
             MegalocerosRun[0] = true;
@@ -206,7 +206,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 }
             }
         }
-        if (UnityEngine.Vector3.Distance(Dilophosaurus[0].position, rayAndHit.hit.point) < NearMissDistance && !DilophosaurusRun[0]) {
+        if (UnityEngine.Vector3.Distance(Dilophosaurus[0].position, rayAndHit.hit.point) < NearMissDistance && !DilophosaurusRun[0] && !DilophosaurusDying[0] && !DilophosaurusDead[0]) {
             DilophosaurusAnimation[0].CrossFade("DilophosaurusRun");
             DilophosaurusDieSound.Play();
             DilophosaurusRun[0] = true;
@@ -217,7 +217,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             DilophosaurusSpeed[0] = DilophosaurusRunSpeed;
             DilophosaurusFaceJeep[0].position = DilophosaurusLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Triceratops[0].position, rayAndHit.hit.point) < NearMissDistance && !TriceratopsRun[0]) {
+        if (UnityEngine.Vector3.Distance(Triceratops[0].position, rayAndHit.hit.point) < NearMissDistance && !TriceratopsRun[0] && !TriceratopsDying[0] && !TriceratopsDead[0]) {
             TriceratopsAnimation[0].CrossFade("TriceratopsRun");
             TriceratopsRun[0] = true;
             TriceratopsAttackFocus = 0.125f;
@@ -228,7 +228,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             TriceratopsWalk[0] = false;
             TriceratopsFaceJeep[0].position = TriceratopsLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(TRex[0].position, rayAndHit.hit.point) < NearMissDistance && !TRexRun[0]) {
+        if (UnityEngine.Vector3.Distance(TRex[0].position, rayAndHit.hit.point) < NearMissDistance && !TRexRun[0] && !TRexDying[0] && !TRexDead[0]) {
             TRexWalkSound.Stop();
             if (!TRexRunSound.isPlaying) {
                 TRexRunSound.Play();
@@ -244,7 +244,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             TRexFaceJeep[0].position = TRexLookAt[0].position;
             TRexRunRoarSound.Play();
         }
-        if (UnityEngine.Vector3.Distance(Parasaurolohus[0].position, rayAndHit.hit.point) < NearMissDistance && !ParasaurolohusRun[0]) {
+        if (UnityEngine.Vector3.Distance(Parasaurolohus[0].position, rayAndHit.hit.point) < NearMissDistance && !ParasaurolohusRun[0] && !ParasaurolohusDying[0] && !ParasaurolohusDead[0]) {
             ParasaurolohusAnimation[0].CrossFade("ParasaurolohusRun");
             ParasaurolohusRun[0] = true;
             ParasaurolohusAttackFocus = 0.15f;
@@ -255,7 +255,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             ParasaurolohusFaceJeep[0].position = ParasaurolohusLookAt[0].position;
             ParasaurolohusDieSound.Play();
         }
-        if (UnityEngine.Vector3.Distance(Elephant[0].position, rayAndHit.hit.point) < NearMissDistance && !ElephantRun[0]) {
+        if (UnityEngine.Vector3.Distance(Elephant[0].position, rayAndHit.hit.point) < NearMissDistance && !ElephantRun[0] && !ElephantDying[0] && !ElephantDead[0]) {
             if (!ElephantDieSound.isPlaying) {
                 ElephantDieSound.Play();
             }
@@ -268,7 +268,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             ElephantSpeed[0] = ElephantRunSpeed;
             ElephantFaceJeep[0].position = ElephantLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Lioness[0].position, rayAndHit.hit.point) < NearMissDistance && !LionessRun[0]) {
+        if (UnityEngine.Vector3.Distance(Lioness[0].position, rayAndHit.hit.point) < NearMissDistance && !LionessRun[0] && !LionessDying[0] && !LionessDead[0]) {
             if (!LionDieSound.isPlaying) {
                 LionDieSound.Play();
             }
@@ -281,7 +281,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             LionessSpeed[0] = LionessRunSpeed;
             LionessFaceJeep[0].position = LionessLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Rhino[0].position, rayAndHit.hit.point) < NearMissDistance && !RhinoRun[0]) {
+        if (UnityEngine.Vector3.Distance(Rhino[0].position, rayAndHit.hit.point) < NearMissDistance && !RhinoRun[0] && !RhinoDying[0] && !RhinoDead[0]) {
             if (!RhinoDieSound.isPlaying) {
                 RhinoDieSound.Play();
             }
@@ -294,7 +294,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             RhinoSpeed[0] = RhinoRunSpeed;
             RhinoFaceJeep[0].position = RhinoLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Giraffe[0].position, rayAndHit.hit.point) < NearMissDistance && !GiraffeRun[0]) {
+        if (UnityEngine.Vector3.Distance(Giraffe[0].position, rayAndHit.hit.point) < NearMissDistance && !GiraffeRun[0] && !GiraffeDying[0] && !GiraffeDead[0]) {
             if (!GiraffeDieSound.isPlaying) {
                 GiraffeDieSound.Play();
             }
@@ -307,7 +307,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             GiraffeSpeed[0] = GiraffeRunSpeed;
             GiraffeFaceJeep[0].position = GiraffeLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(ReedBuck[0].position, rayAndHit.hit.point) < NearMissDistance && !ReedBuckRun[0]) {
+        if (UnityEngine.Vector3.Distance(ReedBuck[0].position, rayAndHit.hit.point) < NearMissDistance && !ReedBuckRun[0] && !ReedBuckDying[0] && !ReedBuckDead[0]) {
             if (!ReedBuckDieSound.isPlaying) {
                 ReedBuckDieSound.Play();
             }
@@ -320,7 +320,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             ReedBuckSpeed[0] = ReedBuckRunSpeed;
             ReedBuckFaceJeep[0].position = ReedBuckLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(Zebra[0].position, rayAndHit.hit.point) < NearMissDistance && !ZebraRun[0]) {
+        if (UnityEngine.Vector3.Distance(Zebra[0].position, rayAndHit.hit.point) < NearMissDistance && !ZebraRun[0] && !ZebraDying[0] && !ZebraDead[0]) {
             if (!ZebraDieSound.isPlaying) {
                 ZebraDieSound.Play();
             }
@@ -333,7 +333,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
             ZebraSpeed[0] = ZebraRunSpeed;
             ZebraFaceJeep[0].position = ZebraLookAt[0].position;
         }
-        if (UnityEngine.Vector3.Distance(WildeBeast[0].position, rayAndHit.hit.point) < NearMissDistance && !WildeBeastRun[0]) {
+        if (UnityEngine.Vector3.Distance(WildeBeast[0].position, rayAndHit.hit.point) < NearMissDistance && !WildeBeastRun[0] && !WildeBeastDying[0] && !WildeBeastDead[0]) {
             if (!WildeBeestDieSound.isPlaying) {
                 WildeBeestDieSound.Play();
             }
