@@ -84,6 +84,13 @@ public class AnimalTests
 	{
 		Start();
 		WalksChargesAndCalms("Mammoth", 9, -1);
+		// one hurt while it charges walks on at its walk speed once it calms
+		Put("Mammoth", 9);
+		Host.Run("1");
+		game.MammothHurt[0] = true;
+		Put("Mammoth", 50);
+		Host.Run("2");
+		Assert.Equal(game.MammothWalkSpeed, game.MammothSpeed[0]);
 		// a charging rhino keeps the heading it turns to
 		Put("WoolyRhino", 9);
 		Host.Run("1");
@@ -95,6 +102,11 @@ public class AnimalTests
 		Host.Run("5");
 		Killed(true);
 		Assert.True(game.BloodSplash && game.MammothIdle[0]);
+		// none starts an attack run on a dead hunter
+		Put("Megaloceros", 9);
+		Put("Sabertooth", 9);
+		Host.Run("1");
+		Assert.False(game.MegalocerosRun[0] || game.SabertoothRun[0]);
 	}
 
 	[Fact]
@@ -119,6 +131,9 @@ public class AnimalTests
 		Host.Run("8");
 		Killed(true);
 		Assert.True(game.BloodSplash);
+		Put("Raptor", 9);
+		Host.Run("1");
+		Assert.False(game.RaptorRun[0]);
 	}
 
 	// Put near enough that it attacks on its first step of the charge (from farther off it may overtake

@@ -1335,7 +1335,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	{
 	RaptorAttackFocus=0.5f;
 	}
-	if (AnimalDistance<RaptorAttackDist[i] && RaptorRun[i]==false)
+	if (AnimalDistance<RaptorAttackDist[i] && RaptorRun[i]==false && AssassinDie==false)
 	{
 	RaptorAttackFocus=0.125f;
 	RaptorAnimation[i].CrossFade("RaptorRun");

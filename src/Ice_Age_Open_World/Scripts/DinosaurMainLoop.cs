@@ -167,6 +167,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					MammothAttack[MamLoop] = false;
 					MammothIdle[MamLoop] = false;
 					MammothWalk[MamLoop] = true;
+					MammothHurt[MamLoop] = false;
 					MammothSpeed[MamLoop] = MammothWalkSpeed;
 				}
 				if(!(AnimalDistance>=5.75f)&&MammothAttack[MamLoop]&&!(AssassinDie))
