@@ -173,6 +173,7 @@ public class GameTests
 		Shoot("WildeBeast[0]", 4, "touch:440,40,Began");
 		Assert.True(game.QuestComplete);
 		Assert.Equal(1, Scene.Menu.SungaAmount);
+		Assert.Equal("1", Scene.Menu.MenuSungaText.text);
 		OpenScroll(game);
 		Assert.True(game.QuestSungaSmImage.enabled && game.Quest3_2SmText.enabled);
 		Assert.Equal("!!Quest Complete!!", game.Quest3_2SmText.text);

@@ -1481,6 +1481,7 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
         {
             SungaAmount = (SungaAmount + 1);
             UnityEngine.PlayerPrefs.SetInt("SungaAmount", SungaAmount);
+            MenuSungaText.text = SungaAmount.ToString("f0");
             if (this.IphoneVersion)
             {
                 GameCenterBinding.reportScore((long)SungaAmount, "Dino_Assassin_Sunga");
