@@ -34,6 +34,7 @@ public class ShootingTests
 		Assert.Equal(3, gun.bullets);
 		Assert.Same(game.GunBulletsTexture[3], game.GunBulletsImage.texture);
 		Assert.False(game.SabertoothDying[0]);
+		// beyond 45 it calms to a walk, so the fifth shot kills it where it walks
 		Host.Run("put Sabertooth[0] 0.25 1.36 50");
 		Host.Run("1");
 		Host.Run("put Sabertooth[0] 0.25 1.36 40");
