@@ -259,7 +259,7 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			foreach (MonoBehaviour b in Live())
+			foreach (MonoBehaviour b in Behaviours())
 				if (!b.started && Live(b))
 				{
 					b.started = true;
@@ -314,7 +314,7 @@ namespace UnityEngine
 			objects.Remove(g);
 		}
 
-		static List<MonoBehaviour> Live()
+		static List<MonoBehaviour> Behaviours()
 		{
 			List<MonoBehaviour> all = new List<MonoBehaviour>();
 			foreach (GameObject g in objects.ToArray())
@@ -328,7 +328,7 @@ namespace UnityEngine
 
 		static void Broadcast(string message)
 		{
-			foreach (MonoBehaviour b in Live())
+			foreach (MonoBehaviour b in Behaviours())
 				if (b.started && Live(b))
 					Call(b, message);
 		}
