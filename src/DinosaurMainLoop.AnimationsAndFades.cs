@@ -85,7 +85,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             MammothAnimation[iLoop]["MammothWalk"].wrapMode = WrapMode.Loop;
             MammothAnimation[iLoop]["MammothRun"].wrapMode = WrapMode.Loop;
             MammothAnimation[iLoop]["MammothDie"].wrapMode = WrapMode.Once;
-            MammothAnimation[iLoop]["MammothIdle"].wrapMode = WrapMode.LoopFixTime;
+            MammothAnimation[iLoop]["MammothIdle"].wrapMode = WrapMode.Loop;
             MammothAnimation[iLoop]["MammothStand"].wrapMode = WrapMode.Once;
             MammothAnimation[iLoop]["MammothShot"].wrapMode = WrapMode.Once;
         }
@@ -95,7 +95,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             MegalocerosAnimation[iLoop]["MegalocerosStand"].wrapMode = WrapMode.Once;
             MegalocerosAnimation[iLoop]["MegalocerosStandDie"].wrapMode = WrapMode.Once;
             MegalocerosAnimation[iLoop]["MegalocerosRunDie"].wrapMode = WrapMode.Once;
-            MegalocerosAnimation[iLoop]["MegalocerosIdle"].wrapMode = WrapMode.LoopFixTime;
+            MegalocerosAnimation[iLoop]["MegalocerosIdle"].wrapMode = WrapMode.Loop;
             MegalocerosAnimation[iLoop]["MegalocerosShot"].wrapMode = WrapMode.Once;
             MegalocerosAnimation[iLoop]["MegalocerosAttack"].wrapMode = WrapMode.Loop;
         }
@@ -105,7 +105,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             SabertoothAnimation[iLoop]["SabertoothStand"].wrapMode = WrapMode.Once;
             SabertoothAnimation[iLoop]["SabertoothDie"].wrapMode = WrapMode.Once;
             SabertoothAnimation[iLoop]["SabertoothRollDie"].wrapMode = WrapMode.Once;
-            SabertoothAnimation[iLoop]["SabertoothIdle"].wrapMode = WrapMode.LoopFixTime;
+            SabertoothAnimation[iLoop]["SabertoothIdle"].wrapMode = WrapMode.Loop;
             SabertoothAnimation[iLoop]["SabertoothPounce"].wrapMode = WrapMode.Once;
             SabertoothAnimation[iLoop]["SabertoothShot"].wrapMode = WrapMode.Once;
         }
@@ -114,47 +114,47 @@ public partial class DinosaurMainLoop : MonoBehaviour {
             WoolyRhinoAnimation[iLoop]["WoolyRhinoWalk"].wrapMode = WrapMode.Loop;
             WoolyRhinoAnimation[iLoop]["WoolyRhinoStand"].wrapMode = WrapMode.Once;
             WoolyRhinoAnimation[iLoop]["WoolyRhinoDie"].wrapMode = WrapMode.Once;
-            WoolyRhinoAnimation[iLoop]["WoolyRhinoIdle"].wrapMode = WrapMode.LoopFixTime;
+            WoolyRhinoAnimation[iLoop]["WoolyRhinoIdle"].wrapMode = WrapMode.Loop;
             WoolyRhinoAnimation[iLoop]["WoolyRhinoShot"].wrapMode = WrapMode.Once;
         }
 		for (int i= 0; i < 1; i++) {
-			ZebraAnimation[i]["ZebraIdle"].wrapMode = WrapMode.LoopFixTime;
+			ZebraAnimation[i]["ZebraIdle"].wrapMode = WrapMode.Loop;
 			ZebraAnimation[i]["ZebraDie"].wrapMode = WrapMode.Once;
 			ZebraAnimation[i]["ZebraRun"].wrapMode = WrapMode.Loop;
 			ZebraAnimation[i]["ZebraWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			WildeBeastAnimation[i]["WildeBeastIdle"].wrapMode = WrapMode.LoopFixTime;
+			WildeBeastAnimation[i]["WildeBeastIdle"].wrapMode = WrapMode.Loop;
 			WildeBeastAnimation[i]["WildeBeastDie"].wrapMode = WrapMode.Once;
 			WildeBeastAnimation[i]["WildeBeastRun"].wrapMode = WrapMode.Loop;
 			WildeBeastAnimation[i]["WildeBeastWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			ElephantAnimation[i]["ElephantIdle"].wrapMode = WrapMode.LoopFixTime;
+			ElephantAnimation[i]["ElephantIdle"].wrapMode = WrapMode.Loop;
 			ElephantAnimation[i]["ElephantDie"].wrapMode = WrapMode.Once;
 			ElephantAnimation[i]["ElephantRun"].wrapMode = WrapMode.Loop;
 			ElephantAnimation[i]["ElephantWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			RhinoAnimation[i]["RhinoIdle"].wrapMode = WrapMode.LoopFixTime;
+			RhinoAnimation[i]["RhinoIdle"].wrapMode = WrapMode.Loop;
 			RhinoAnimation[i]["RhinoDie"].wrapMode = WrapMode.Once;
 			RhinoAnimation[i]["RhinoRun"].wrapMode = WrapMode.Loop;
 			RhinoAnimation[i]["RhinoWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			LionessAnimation[i]["LionessIdle"].wrapMode = WrapMode.LoopFixTime;
+			LionessAnimation[i]["LionessIdle"].wrapMode = WrapMode.Loop;
 			LionessAnimation[i]["LionessDie"].wrapMode = WrapMode.Once;
 			LionessAnimation[i]["LionessRun"].wrapMode = WrapMode.Loop;
 			LionessAnimation[i]["LionessWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			ReedBuckAnimation[i]["ReedBuckIdle"].wrapMode = WrapMode.LoopFixTime;
+			ReedBuckAnimation[i]["ReedBuckIdle"].wrapMode = WrapMode.Loop;
 			ReedBuckAnimation[i]["ReedBuckDie"].wrapMode = WrapMode.Once;
 			ReedBuckAnimation[i]["ReedBuckRun"].wrapMode = WrapMode.Loop;
 			ReedBuckAnimation[i]["ReedBuckWalk"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			GiraffeAnimation[i]["GiraffeIdle"].wrapMode = WrapMode.LoopFixTime;
+			GiraffeAnimation[i]["GiraffeIdle"].wrapMode = WrapMode.Loop;
 			GiraffeAnimation[i]["GiraffeDie"].wrapMode = WrapMode.Once;
 			GiraffeAnimation[i]["GiraffeRun"].wrapMode = WrapMode.Loop;
 			GiraffeAnimation[i]["GiraffeWalk"].wrapMode = WrapMode.Loop;
@@ -167,7 +167,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
 			PterdactylAnimation[i]["PteradactylDie"].wrapMode = WrapMode.Once;
 		}
 		for (int i= 0; i < 1; i++) {
-			TRexAnimation[i]["TRexIdle"].wrapMode = WrapMode.LoopFixTime;
+			TRexAnimation[i]["TRexIdle"].wrapMode = WrapMode.Loop;
 			TRexAnimation[i]["TRexDie"].wrapMode = WrapMode.Once;
 			TRexAnimation[i]["TRexRun"].wrapMode = WrapMode.Loop;
 			TRexAnimation[i]["TRexWalk"].wrapMode = WrapMode.Loop;
@@ -180,7 +180,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
 
 		}
         for (int i = 0; i < 3; i++) {
-            RaptorAnimation[i]["RaptorIdle"].wrapMode = WrapMode.LoopFixTime;
+            RaptorAnimation[i]["RaptorIdle"].wrapMode = WrapMode.Loop;
 			RaptorAnimation[i]["RaptorDie"].wrapMode = WrapMode.Once;
 			RaptorAnimation[i]["RaptorRun"].wrapMode = WrapMode.Loop;
             RaptorAnimation[i]["RaptorWalk"].wrapMode = WrapMode.Loop;
@@ -191,7 +191,7 @@ public partial class DinosaurMainLoop : MonoBehaviour {
 			RaptorAnimation[i]["RaptorAttack"].wrapMode = WrapMode.Once;
         }
 		for (int i= 0; i < 1; i++) {
-			DilophosaurusAnimation[i]["DilophosaurusIdle"].wrapMode = WrapMode.LoopFixTime;
+			DilophosaurusAnimation[i]["DilophosaurusIdle"].wrapMode = WrapMode.Loop;
 			DilophosaurusAnimation[i]["DilophosaurusDie"].wrapMode = WrapMode.Once;
 			DilophosaurusAnimation[i]["DilophosaurusRun"].wrapMode = WrapMode.Loop;
 			DilophosaurusAnimation[i]["DilophosaurusWalk"].wrapMode = WrapMode.Loop;
@@ -209,10 +209,10 @@ public partial class DinosaurMainLoop : MonoBehaviour {
 			TriceratopsAnimation[i]["TriceratopsWalk"].wrapMode = WrapMode.Loop;
 			TriceratopsAnimation[i]["TriceratopsDie"].wrapMode = WrapMode.Once;
 			TriceratopsAnimation[i]["TriceratopsStomp"].wrapMode = WrapMode.Once;
-			TriceratopsAnimation[i]["TriceratopsIdle"].wrapMode = WrapMode.LoopFixTime;
+			TriceratopsAnimation[i]["TriceratopsIdle"].wrapMode = WrapMode.Loop;
 		}
 		for (int i= 0; i < 1; i++) {
-			ParasaurolohusAnimation[i]["ParasaurolohusIdle"].wrapMode = WrapMode.LoopFixTime;
+			ParasaurolohusAnimation[i]["ParasaurolohusIdle"].wrapMode = WrapMode.Loop;
 			ParasaurolohusAnimation[i]["ParasaurolohusDie"].wrapMode = WrapMode.Once;
 			ParasaurolohusAnimation[i]["ParasaurolohusRun"].wrapMode = WrapMode.Loop;
 			ParasaurolohusAnimation[i]["ParasaurolohusWalk"].wrapMode = WrapMode.Loop;

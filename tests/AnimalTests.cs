@@ -154,7 +154,7 @@ public class AnimalTests
 		Start();
 		Assert.Equal(WrapMode.Loop, game.MammothAnimation[0]["MammothWalk"].wrapMode);
 		Assert.Equal(WrapMode.Once, game.MammothAnimation[0]["MammothDie"].wrapMode);
-		Assert.Equal(WrapMode.LoopFixTime, game.ZebraAnimation[0]["ZebraIdle"].wrapMode);
+		Assert.Equal(WrapMode.Loop, game.ZebraAnimation[0]["ZebraIdle"].wrapMode);
 		Assert.Equal(WrapMode.Once, game.RaptorAnimation[2]["RaptorRunLeap"].wrapMode);
 		Assert.Equal(WrapMode.Loop, game.TRexAnimation[0]["TRexRunHurt"].wrapMode);
 		Assert.Equal(1f, game.RaptorAnimation[2]["RaptorAttack"].speed);

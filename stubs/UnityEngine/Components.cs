@@ -39,8 +39,7 @@ namespace UnityEngine
 		public static void PlayClipAtPoint(AudioClip c, Vector3 p, float v) { }
 	}
 
-	// LoopFixTime plays like Loop.
-	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, LoopFixTime = 16 }
+	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4 }
 
 	public class AnimationState
 	{
@@ -63,7 +62,7 @@ namespace UnityEngine
 			if (!playing)
 				return;
 			time += dt * speed;
-			if (wrapMode != WrapMode.Loop && wrapMode != WrapMode.PingPong && wrapMode != WrapMode.LoopFixTime
+			if (wrapMode != WrapMode.Loop && wrapMode != WrapMode.PingPong
 				&& (time >= placeholderLength || time < 0))
 			{
 				playing = false;
