@@ -1,5 +1,3 @@
-using System;
-
 using UnityEngine;
 
 using Object = UnityEngine.Object;
@@ -32,8 +30,7 @@ public class AssassinLoadMainLoop : UnityEngine.MonoBehaviour
 
     public AssassinLoadMainLoop()
     {
-        Array tempVar = new GUITexture[12];
-        LoadingSymbolImage = (GUITexture[])tempVar;
+        LoadingSymbolImage = new GUITexture[12];
     }
     public virtual void Awake()
     {
@@ -61,15 +58,13 @@ public class AssassinLoadMainLoop : UnityEngine.MonoBehaviour
             iLoop = 1;
             while (iLoop < 12)
             {
-                var tempVar5 = LoadingSymbolImage[iLoop].pixelInset.x + 260;
-                Rect tempVar6 = LoadingSymbolImage[iLoop].pixelInset;
-                tempVar6.x = tempVar5;
-                LoadingSymbolImage[iLoop].pixelInset = tempVar6;
-                var tempVar7 = LoadingSymbolImage[iLoop].pixelInset.y + 125;
-                Rect tempVar8 = LoadingSymbolImage[iLoop].pixelInset;
-                tempVar8.y = tempVar7;
-                LoadingSymbolImage[iLoop].pixelInset = tempVar8;
-                iLoop = unchecked(iLoop + 1);
+                Rect symbolInset = LoadingSymbolImage[iLoop].pixelInset;
+                symbolInset.x += 260;
+                LoadingSymbolImage[iLoop].pixelInset = symbolInset;
+                symbolInset = LoadingSymbolImage[iLoop].pixelInset;
+                symbolInset.y += 125;
+                LoadingSymbolImage[iLoop].pixelInset = symbolInset;
+                iLoop++;
             }
         }
         if (IphoneVersion || OurScreenWidth == 480)
@@ -77,90 +72,79 @@ public class AssassinLoadMainLoop : UnityEngine.MonoBehaviour
             LoadingBackGroundImage.enabled = true;
             LoadingBackGround1024Image.enabled = false;
         }
-        var tempVar9 = 0.5f;
-        Color tempVar10 = LoadingSymbolImage[1].color;
-        tempVar10.a = tempVar9;
-        LoadingSymbolImage[1].color = tempVar10;
+        Color symbolColor = LoadingSymbolImage[1].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[1].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle1");
 
         yield return async;
 
-        var tempVar11 = 0.5f;
-        Color tempVar12 = LoadingSymbolImage[2].color;
-        tempVar12.a = tempVar11;
-        LoadingSymbolImage[2].color = tempVar12;
+        symbolColor = LoadingSymbolImage[2].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[2].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle2");
 
         yield return async;
 
-        var tempVar13 = 0.5f;
-        Color tempVar14 = LoadingSymbolImage[3].color;
-        tempVar14.a = tempVar13;
-        LoadingSymbolImage[3].color = tempVar14;
+        symbolColor = LoadingSymbolImage[3].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[3].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle3");
 
         yield return async;
 
-        var tempVar15 = 0.5f;
-        Color tempVar16 = LoadingSymbolImage[4].color;
-        tempVar16.a = tempVar15;
-        LoadingSymbolImage[4].color = tempVar16;
+        symbolColor = LoadingSymbolImage[4].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[4].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle4");
 
         yield return async;
 
-        var tempVar17 = 0.5f;
-        Color tempVar18 = LoadingSymbolImage[5].color;
-        tempVar18.a = tempVar17;
-        LoadingSymbolImage[5].color = tempVar18;
+        symbolColor = LoadingSymbolImage[5].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[5].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle5");
 
         yield return async;
 
-        var tempVar19 = 0.5f;
-        Color tempVar20 = LoadingSymbolImage[6].color;
-        tempVar20.a = tempVar19;
-        LoadingSymbolImage[6].color = tempVar20;
+        symbolColor = LoadingSymbolImage[6].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[6].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle6");
 
         yield return async;
 
-        var tempVar21 = 0.5f;
-        Color tempVar22 = LoadingSymbolImage[7].color;
-        tempVar22.a = tempVar21;
-        LoadingSymbolImage[7].color = tempVar22;
+        symbolColor = LoadingSymbolImage[7].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[7].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle7");
 
         yield return async;
 
-        var tempVar23 = 0.5f;
-        Color tempVar24 = LoadingSymbolImage[8].color;
-        tempVar24.a = tempVar23;
-        LoadingSymbolImage[8].color = tempVar24;
+        symbolColor = LoadingSymbolImage[8].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[8].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle8");
 
         yield return async;
 
-        var tempVar25 = 0.5f;
-        Color tempVar26 = LoadingSymbolImage[9].color;
-        tempVar26.a = tempVar25;
-        LoadingSymbolImage[9].color = tempVar26;
+        symbolColor = LoadingSymbolImage[9].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[9].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle9");
 
         yield return async;
 
-        var tempVar27 = 0.5f;
-        Color tempVar28 = LoadingSymbolImage[10].color;
-        tempVar28.a = tempVar27;
-        LoadingSymbolImage[10].color = tempVar28;
+        symbolColor = LoadingSymbolImage[10].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[10].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundle10");
 
         yield return async;
 
-        var tempVar29 = 0.5f;
-        Color tempVar30 = LoadingSymbolImage[11].color;
-        tempVar30.a = tempVar29;
-        LoadingSymbolImage[11].color = tempVar30;
+        symbolColor = LoadingSymbolImage[11].color;
+        symbolColor.a = 0.5f;
+        LoadingSymbolImage[11].color = symbolColor;
         async = Application.LoadLevelAdditiveAsync("AssassinMenuBundleMenu");
 
         yield return async;
