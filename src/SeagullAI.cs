@@ -15,8 +15,8 @@ public class SeagullAI : MonoBehaviour
 	
 	public virtual void  Start ()
 		{
-		int array_center = Core.waypointList.length;
-		waypoints = (Transform[])Core.waypointList[Random.Range(0, array_center)];
+		int pathCount = Core.waypointList.length;
+		waypoints = (Transform[])Core.waypointList[Random.Range(0, pathCount)];
 		moveSpeed = Random.Range(6, 12);
 		Core.BirdOnScene += 1;
 		}
@@ -25,9 +25,9 @@ public class SeagullAI : MonoBehaviour
 		{
 		if(dead == false)
 			{
-			Vector3 relative = transform.InverseTransformPoint(new Vector3(waypoints[currentWaypoint].position.x, waypoints[currentWaypoint].position.y, waypoints[currentWaypoint].position.z));
-			Vector3 dir = new Vector3(waypoints[currentWaypoint].position.x, waypoints[currentWaypoint].position.y, waypoints[currentWaypoint].position.z);
-			Quaternion rot = Quaternion.LookRotation(dir-transform.position);
+			Vector3 relative = transform.InverseTransformPoint(waypoints[currentWaypoint].position);
+			Vector3 target = waypoints[currentWaypoint].position;
+			Quaternion rot = Quaternion.LookRotation(target-transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation,rot,Time.deltaTime*rotateSpeed);
 			Vector3 forward = transform.TransformDirection(Vector3.forward);
 			transform.position += forward * moveSpeed * Time.deltaTime;
