@@ -45,34 +45,14 @@ public partial class DinosaurMainLoop : MonoBehaviour
         } else {
             if (IpadVersion && Joystick128Image.HitTest(TouchPos)) {
                 JoyFingerId = FingerId;
-                float insetX;
-                Rect insetRectX;
-                float insetY;
-                Rect insetRectY;
-                insetX = Mathf.Clamp(TouchPos.x - 64f, -64f, 64f);
-                insetRectX = Joystick128Image.pixelInset;
-                insetRectX.x = insetX;
-                Joystick128Image.pixelInset = insetRectX;
-                insetY = Mathf.Clamp(TouchPos.y - 64f, 192f, 320f);
-                insetRectY = Joystick128Image.pixelInset;
-                insetRectY.y = insetY;
-                Joystick128Image.pixelInset = insetRectY;
+                SetPixelInsetX(Joystick128Image, Mathf.Clamp(TouchPos.x - 64f, -64f, 64f));
+                SetPixelInsetY(Joystick128Image, Mathf.Clamp(TouchPos.y - 64f, 192f, 320f));
             } else {
                 if ((IphoneVersion || AndroidVersion)
                 && JoystickImage.HitTest(TouchPos)) {
                     JoyFingerId = FingerId;
-                    float stickX;
-                    Rect stickRectX;
-                    float stickY;
-                    Rect stickRectY;
-                    stickX = Mathf.Clamp(TouchPos.x - 32f, -45f, 45f);
-                    stickRectX = JoystickImage.pixelInset;
-                    stickRectX.x = stickX;
-                    JoystickImage.pixelInset = stickRectX;
-                    stickY = Mathf.Clamp(TouchPos.y - 32f, -45f, 45f);
-                    stickRectY = JoystickImage.pixelInset;
-                    stickRectY.y = stickY;
-                    JoystickImage.pixelInset = stickRectY;
+                    SetPixelInsetX(JoystickImage, Mathf.Clamp(TouchPos.x - 32f, -45f, 45f));
+                    SetPixelInsetY(JoystickImage, Mathf.Clamp(TouchPos.y - 32f, -45f, 45f));
                 } else {
                     if (!AssassinOnBike || (BikeMountCutSceneOn || AssassinSomersaultLand)) {
                         if (TouchPos.x >= TouchDist || TouchPos.y >= ScrollYTouch) {
