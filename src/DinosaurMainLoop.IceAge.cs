@@ -100,7 +100,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 						{
 							MammothSpeed[MamLoop] = 0;
 						}
-						if(!((float)MammothAnimation[MamLoop]["MammothShot"].time<=1.1f))
+						if(!(MammothAnimation[MamLoop]["MammothShot"].time<=1.1f))
 						{
 							MammothSpeed[MamLoop] = MammothRunSpeed;
 							MammothAnimation[MamLoop].CrossFade("MammothRun");
@@ -142,7 +142,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 					else
 					{
-						MammothIdleCount[MamLoop] = (int)MammothIdleCount[MamLoop]+1;
+						MammothIdleCount[MamLoop] = MammothIdleCount[MamLoop]+1;
 					}
 				}
 				if(!(AnimalDistance>=MammothAttackDist[MamLoop])&&!(MammothRun[MamLoop])&&!(AssassinDie))
@@ -436,7 +436,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 						{
 							MegalocerosSpeed[MegLoop] = 0;
 						}
-						if(!((float)MegalocerosAnimation[MegLoop]["MegalocerosShot"].time<=1.1f))
+						if(!(MegalocerosAnimation[MegLoop]["MegalocerosShot"].time<=1.1f))
 						{
 							MegalocerosSpeed[MegLoop] = MegalocerosRunSpeed;
 							MegalocerosAnimation[MegLoop].CrossFade("MegalocerosRun");
@@ -478,7 +478,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 					else
 					{
-						MegalocerosIdleCount[MegLoop] = (int)MegalocerosIdleCount[MegLoop]+1;
+						MegalocerosIdleCount[MegLoop] = MegalocerosIdleCount[MegLoop]+1;
 					}
 				}
 				if(!(AnimalDistance>=MegalocerosAttackDist[MegLoop])&&!(MegalocerosRun[MegLoop])&&!(AssassinDie))
@@ -811,7 +811,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 					else
 					{
-						SabertoothIdleCount[SabLoop] = (int)SabertoothIdleCount[SabLoop]+1;
+						SabertoothIdleCount[SabLoop] = SabertoothIdleCount[SabLoop]+1;
 					}
 				}
 				if(!(AnimalDistance>=SabertoothAttackDist[SabLoop])&&!(SabertoothRun[SabLoop])&&!(AssassinDie))
@@ -1115,7 +1115,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 						{
 							WoolyRhinoSpeed[WooLoop] = 0;
 						}
-						if(!((float)WoolyRhinoAnimation[WooLoop]["WoolyRhinoShot"].time<=1.2f))
+						if(!(WoolyRhinoAnimation[WooLoop]["WoolyRhinoShot"].time<=1.2f))
 						{
 							WoolyRhinoSpeed[WooLoop] = WoolyRhinoRunSpeed;
 							WoolyRhinoAnimation[WooLoop].CrossFade("WoolyRhinoRun");
@@ -1157,7 +1157,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 					else
 					{
-						WoolyRhinoIdleCount[WooLoop] = (int)WoolyRhinoIdleCount[WooLoop]+1;
+						WoolyRhinoIdleCount[WooLoop] = WoolyRhinoIdleCount[WooLoop]+1;
 					}
 				}
 				if(!(AnimalDistance>=WoolyRhinoAttackDist[WooLoop])&&!(WoolyRhinoRun[WooLoop])&&!(AssassinDie))

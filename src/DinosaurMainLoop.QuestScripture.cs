@@ -604,7 +604,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 		Quest3_3Text.enabled = false;
 		if (LevelNo == 1)
 		{
-			if (RuntimeServices.EqualityOperator((object)QuestLevel1Amounts[QuestNo], (object)1))
+			if (RuntimeServices.EqualityOperator(QuestLevel1Amounts[QuestNo], 1))
 			{
 				QuestShowsNo = 1;
 				if (IphoneVersion || (OurScreenWidth == 480))
@@ -670,7 +670,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 				}
 			}
-			if (RuntimeServices.EqualityOperator((object)QuestLevel1Amounts[QuestNo], (object)2))
+			if (RuntimeServices.EqualityOperator(QuestLevel1Amounts[QuestNo], 2))
 			{
 				QuestShowsNo = 2;
 				if (QuestNo == 8)
@@ -752,7 +752,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 				}
 			}
-			if (RuntimeServices.EqualityOperator((object)QuestLevel1Amounts[QuestNo], (object)3))
+			if (RuntimeServices.EqualityOperator(QuestLevel1Amounts[QuestNo], 3))
 			{
 				QuestShowsNo = 3;
 				if (QuestNo == 14)
@@ -834,7 +834,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 		}
 		if (LevelNo == 2)
 		{
-			if (RuntimeServices.EqualityOperator((object)QuestLevel2Amounts[QuestNo], (object)1))
+			if (RuntimeServices.EqualityOperator(QuestLevel2Amounts[QuestNo], 1))
 			{
 				QuestShowsNo = 1;
 				if (IphoneVersion || (OurScreenWidth == 480))
@@ -892,7 +892,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 				}
 			}
-			if (RuntimeServices.EqualityOperator((object)QuestLevel2Amounts[QuestNo], (object)2))
+			if (RuntimeServices.EqualityOperator(QuestLevel2Amounts[QuestNo], 2))
 			{
 				QuestShowsNo = 2;
 				if (QuestNo == 7)
@@ -974,7 +974,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					}
 				}
 			}
-			if (RuntimeServices.EqualityOperator((object)QuestLevel2Amounts[QuestNo], (object)3))
+			if (RuntimeServices.EqualityOperator(QuestLevel2Amounts[QuestNo], 3))
 			{
 				QuestShowsNo = 3;
 				if (QuestNo == 13)
@@ -1073,7 +1073,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 		{
 			return;
 		}
-		if (RuntimeServices.EqualityOperator((object)QuestLevel3Amounts[QuestNo], (object)1))
+		if (RuntimeServices.EqualityOperator(QuestLevel3Amounts[QuestNo], 1))
 		{
 			QuestShowsNo = 1;
 			if (IphoneVersion || (OurScreenWidth == 480))
@@ -1115,7 +1115,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				}
 			}
 		}
-		if (RuntimeServices.EqualityOperator((object)QuestLevel3Amounts[QuestNo], (object)2))
+		if (RuntimeServices.EqualityOperator(QuestLevel3Amounts[QuestNo], 2))
 		{
 			QuestShowsNo = 2;
 			if (QuestNo == 5)
@@ -1158,7 +1158,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				}
 			}
 		}
-		if (!RuntimeServices.EqualityOperator((object)QuestLevel3Amounts[QuestNo], (object)3))
+		if (!RuntimeServices.EqualityOperator(QuestLevel3Amounts[QuestNo], 3))
 		{
 			return;
 		}
