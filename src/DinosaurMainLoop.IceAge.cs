@@ -7,8 +7,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	{
 		AnimalDistance = Vector3.Distance(Mammoth[0].position, AssassinTransform.position);
 		Vector3 temp27 = default(Vector3);
-		Quaternion temp28 = default(Quaternion);
-		Color temp36 = default(Color);
+		Color AnimalColor = default(Color);
 		if(!(AnimalDistance>=80))
 		{
 			MamLoop = 0;
@@ -250,9 +249,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				MammothShadowRealObj[MamLoop].SetActiveRecursively(false);
 				MammothRenderer[MamLoop].material = FadeMammothMaterial[MamLoop];
 				MammothFadeDead[MamLoop] = 1;
-				temp36 = FadeMammothMaterial[MamLoop].color;
-				temp36.a = MammothFadeDead[MamLoop];
-				FadeMammothMaterial[MamLoop].color = temp36;
+				AnimalColor = FadeMammothMaterial[MamLoop].color;
+				AnimalColor.a = MammothFadeDead[MamLoop];
+				FadeMammothMaterial[MamLoop].color = AnimalColor;
 			}
 			if(MammothDead[MamLoop]&&MammothRenderer[MamLoop].enabled)
 			{
@@ -260,9 +259,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					MammothFadeDead[MamLoop] = MammothFadeDead[MamLoop]-0.01f;
 				}
-				temp36 = FadeMammothMaterial[MamLoop].color;
-				temp36.a = MammothFadeDead[MamLoop];
-				FadeMammothMaterial[MamLoop].color = temp36;
+				AnimalColor = FadeMammothMaterial[MamLoop].color;
+				AnimalColor.a = MammothFadeDead[MamLoop];
+				FadeMammothMaterial[MamLoop].color = AnimalColor;
 				if(!(FadeMammothMaterial[MamLoop].color.a>0))
 				{
 					MammothHitCount[MamLoop] = 0;
@@ -308,8 +307,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					y = temp27.x;
 					x = x+UnityEngine.Random.Range(0f,360f);
 					MammothDirX[MamLoop] = x;
-					temp28 = Quaternion.Euler(y,x,0f);
-					Mammoth[MamLoop].rotation = temp28;
+					Mammoth[MamLoop].rotation = Quaternion.Euler(y,x,0f);
 				}
 			}
 			if(!(MammothDead[MamLoop])&&!(MammothDying[MamLoop])&&!(MammothFadeDead[MamLoop]>=1))
@@ -324,9 +322,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					MammothFadeDead[MamLoop] = MammothFadeDead[MamLoop]+0.05f;
 				}
-				temp36 = FadeMammothMaterial[MamLoop].color;
-				temp36.a = MammothFadeDead[MamLoop];
-				FadeMammothMaterial[MamLoop].color = temp36;
+				AnimalColor = FadeMammothMaterial[MamLoop].color;
+				AnimalColor.a = MammothFadeDead[MamLoop];
+				FadeMammothMaterial[MamLoop].color = AnimalColor;
 				if(!(FadeMammothMaterial[MamLoop].color.a<1))
 				{
 					MammothRenderer[MamLoop].material = MammothMaterial;
@@ -591,9 +589,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				MegalocerosShadowRealObj[MegLoop].SetActiveRecursively(false);
 				MegalocerosRenderer[MegLoop].material = FadeMegalocerosMaterial[MegLoop];
 				MegalocerosFadeDead[MegLoop] = 1;
-				temp36 = FadeMegalocerosMaterial[MegLoop].color;
-				temp36.a = MegalocerosFadeDead[MegLoop];
-				FadeMegalocerosMaterial[MegLoop].color = temp36;
+				AnimalColor = FadeMegalocerosMaterial[MegLoop].color;
+				AnimalColor.a = MegalocerosFadeDead[MegLoop];
+				FadeMegalocerosMaterial[MegLoop].color = AnimalColor;
 			}
 			if(MegalocerosDead[MegLoop]&&MegalocerosRenderer[MegLoop].enabled)
 			{
@@ -601,9 +599,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					MegalocerosFadeDead[MegLoop] = MegalocerosFadeDead[MegLoop]-0.01f;
 				}
-				temp36 = FadeMegalocerosMaterial[MegLoop].color;
-				temp36.a = MegalocerosFadeDead[MegLoop];
-				FadeMegalocerosMaterial[MegLoop].color = temp36;
+				AnimalColor = FadeMegalocerosMaterial[MegLoop].color;
+				AnimalColor.a = MegalocerosFadeDead[MegLoop];
+				FadeMegalocerosMaterial[MegLoop].color = AnimalColor;
 				if(!(FadeMegalocerosMaterial[MegLoop].color.a>0))
 				{
 					MegalocerosHitCount[MegLoop] = 0;
@@ -650,8 +648,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					y = temp27.x;
 					x = x+UnityEngine.Random.Range(0f,360f);
 					MegalocerosDirX[MegLoop] = x;
-					temp28 = Quaternion.Euler(y,x,0f);
-					Megaloceros[MegLoop].rotation = temp28;
+					Megaloceros[MegLoop].rotation = Quaternion.Euler(y,x,0f);
 				}
 			}
 			if(!(MegalocerosDead[MegLoop])&&!(MegalocerosDying[MegLoop])&&!(MegalocerosFadeDead[MegLoop]>=1))
@@ -666,9 +663,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					MegalocerosFadeDead[MegLoop] = MegalocerosFadeDead[MegLoop]+0.05f;
 				}
-				temp36 = FadeMegalocerosMaterial[MegLoop].color;
-				temp36.a = MegalocerosFadeDead[MegLoop];
-				FadeMegalocerosMaterial[MegLoop].color = temp36;
+				AnimalColor = FadeMegalocerosMaterial[MegLoop].color;
+				AnimalColor.a = MegalocerosFadeDead[MegLoop];
+				FadeMegalocerosMaterial[MegLoop].color = AnimalColor;
 				if(!(FadeMegalocerosMaterial[MegLoop].color.a<1))
 				{
 					MegalocerosRenderer[MegLoop].material = MegalocerosMaterial;
@@ -929,9 +926,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				SabertoothShadowRealObj[SabLoop].SetActiveRecursively(false);
 				SabertoothRenderer[SabLoop].material = FadeSabertoothMaterial[SabLoop];
 				SabertoothFadeDead[SabLoop] = 1;
-				temp36 = FadeSabertoothMaterial[SabLoop].color;
-				temp36.a = SabertoothFadeDead[SabLoop];
-				FadeSabertoothMaterial[SabLoop].color = temp36;
+				AnimalColor = FadeSabertoothMaterial[SabLoop].color;
+				AnimalColor.a = SabertoothFadeDead[SabLoop];
+				FadeSabertoothMaterial[SabLoop].color = AnimalColor;
 			}
 			if(SabertoothDead[SabLoop]&&SabertoothRenderer[SabLoop].enabled)
 			{
@@ -939,9 +936,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					SabertoothFadeDead[SabLoop] = SabertoothFadeDead[SabLoop]-0.01f;
 				}
-				temp36 = FadeSabertoothMaterial[SabLoop].color;
-				temp36.a = SabertoothFadeDead[SabLoop];
-				FadeSabertoothMaterial[SabLoop].color = temp36;
+				AnimalColor = FadeSabertoothMaterial[SabLoop].color;
+				AnimalColor.a = SabertoothFadeDead[SabLoop];
+				FadeSabertoothMaterial[SabLoop].color = AnimalColor;
 				if(!(FadeSabertoothMaterial[SabLoop].color.a>0))
 				{
 					SabertoothHitCount[SabLoop] = 0;
@@ -987,8 +984,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					y = temp27.x;
 					x = x+UnityEngine.Random.Range(0f,360f);
 					SabertoothDirX[SabLoop] = x;
-					temp28 = Quaternion.Euler(y,x,0f);
-					Sabertooth[SabLoop].rotation = temp28;
+					Sabertooth[SabLoop].rotation = Quaternion.Euler(y,x,0f);
 				}
 			}
 			if(!(SabertoothDead[SabLoop])&&!(SabertoothDying[SabLoop])&&!(SabertoothFadeDead[SabLoop]>=1))
@@ -1003,9 +999,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					SabertoothFadeDead[SabLoop] = SabertoothFadeDead[SabLoop]+0.05f;
 				}
-				temp36 = FadeSabertoothMaterial[SabLoop].color;
-				temp36.a = SabertoothFadeDead[SabLoop];
-				FadeSabertoothMaterial[SabLoop].color = temp36;
+				AnimalColor = FadeSabertoothMaterial[SabLoop].color;
+				AnimalColor.a = SabertoothFadeDead[SabLoop];
+				FadeSabertoothMaterial[SabLoop].color = AnimalColor;
 				if(!(FadeSabertoothMaterial[SabLoop].color.a<1))
 				{
 					SabertoothRenderer[SabLoop].material = SabertoothMaterial;
@@ -1265,9 +1261,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				WoolyRhinoShadowRealObj[WooLoop].SetActiveRecursively(false);
 				WoolyRhinoRenderer[WooLoop].material = FadeWoolyRhinoMaterial[WooLoop];
 				WoolyRhinoFadeDead[WooLoop] = 1;
-				temp36 = FadeWoolyRhinoMaterial[WooLoop].color;
-				temp36.a = WoolyRhinoFadeDead[WooLoop];
-				FadeWoolyRhinoMaterial[WooLoop].color = temp36;
+				AnimalColor = FadeWoolyRhinoMaterial[WooLoop].color;
+				AnimalColor.a = WoolyRhinoFadeDead[WooLoop];
+				FadeWoolyRhinoMaterial[WooLoop].color = AnimalColor;
 			}
 			if(WoolyRhinoDead[WooLoop]&&WoolyRhinoRenderer[WooLoop].enabled)
 			{
@@ -1275,9 +1271,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					WoolyRhinoFadeDead[WooLoop] = WoolyRhinoFadeDead[WooLoop]-0.01f;
 				}
-				temp36 = FadeWoolyRhinoMaterial[WooLoop].color;
-				temp36.a = WoolyRhinoFadeDead[WooLoop];
-				FadeWoolyRhinoMaterial[WooLoop].color = temp36;
+				AnimalColor = FadeWoolyRhinoMaterial[WooLoop].color;
+				AnimalColor.a = WoolyRhinoFadeDead[WooLoop];
+				FadeWoolyRhinoMaterial[WooLoop].color = AnimalColor;
 				if(!(FadeWoolyRhinoMaterial[WooLoop].color.a>0))
 				{
 					WoolyRhinoHitCount[WooLoop] = 0;
@@ -1323,8 +1319,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 					y = temp27.x;
 					x = x+UnityEngine.Random.Range(0f,360f);
 					WoolyRhinoDirX[WooLoop] = x;
-					temp28 = Quaternion.Euler(y,x,0f);
-					WoolyRhino[WooLoop].rotation = temp28;
+					WoolyRhino[WooLoop].rotation = Quaternion.Euler(y,x,0f);
 				}
 			}
 			if(!(WoolyRhinoDead[WooLoop])&&!(WoolyRhinoDying[WooLoop])&&!(WoolyRhinoFadeDead[WooLoop]>=1))
@@ -1339,9 +1334,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					WoolyRhinoFadeDead[WooLoop] = WoolyRhinoFadeDead[WooLoop]+0.05f;
 				}
-				temp36 = FadeWoolyRhinoMaterial[WooLoop].color;
-				temp36.a = WoolyRhinoFadeDead[WooLoop];
-				FadeWoolyRhinoMaterial[WooLoop].color = temp36;
+				AnimalColor = FadeWoolyRhinoMaterial[WooLoop].color;
+				AnimalColor.a = WoolyRhinoFadeDead[WooLoop];
+				FadeWoolyRhinoMaterial[WooLoop].color = AnimalColor;
 				if(!(FadeWoolyRhinoMaterial[WooLoop].color.a<1))
 				{
 					WoolyRhinoRenderer[WooLoop].material = WoolyRhinoMaterial;
