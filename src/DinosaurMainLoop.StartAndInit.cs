@@ -294,27 +294,21 @@ public partial class DinosaurMainLoop : MonoBehaviour
 
 			if(IpadVersion != true)
 			{
-				int NoCount = 0;
-
 				GunClip128Image.pixelInset = new Rect(GunClip128Image.pixelInset.x, 
-				                                      NoCount, 
+				                                      0, 
 				                                      GunClip128Image.pixelInset.width, 
 				                                      GunClip128Image.pixelInset.height);
 
-				NoCount = 20;
-
 				GunClipNo128Text.pixelOffset = new Vector2(GunClipNo128Text.pixelOffset.x, 
-				                                           NoCount);
+				                                           20);
 
 
 				JoystickOuter128Image.enabled = false;
 				Joystick128Image.enabled = false;
 
 
-				NoCount = -16;
-
 				GunBulletsImage.pixelInset = new Rect(GunBulletsImage.pixelInset.x, 
-				                                      NoCount, 
+				                                      -16, 
 				                                      GunBulletsImage.pixelInset.width, 
 				                                      GunBulletsImage.pixelInset.height);
 			} // if(IpadVersion != true)...
@@ -341,17 +335,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			JoystickOuterImage.enabled = true;
 			JoystickImage.enabled = true;
 
-			int NoCount = 442;
-
-			GunBulletsImage.pixelInset = new Rect(NoCount,
+			GunBulletsImage.pixelInset = new Rect(442,
 			                                      GunBulletsImage.pixelInset.y, 
 				                                  GunBulletsImage.pixelInset.width, 
 				                                  GunBulletsImage.pixelInset.height);
 
-			NoCount = -25;
-			
 			GunBulletsImage.pixelInset = new Rect(GunBulletsImage.pixelInset.x,
-			                                      NoCount, 
+			                                      -25, 
 			                                      GunBulletsImage.pixelInset.width, 
 			                                      GunBulletsImage.pixelInset.height);
 
