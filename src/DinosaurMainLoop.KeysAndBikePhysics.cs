@@ -15,9 +15,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
     	        ScrollMapClose = true;
     	        ScrollMapAnimation.CrossFade("ScrollClose");
         	    
-                    float _transparency = 0.4f;
                     Color _colour = ScrollMapImage.color;
-                    _colour.a = _transparency;
+                    _colour.a = 0.4f;
                     ScrollMapImage.color = _colour;
                                 
         	    MapDilophosaurusImage.enabled = false;
@@ -108,9 +107,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
     	                        ScrollIntoQuest = true;
     	                        ScrollQuestObj.SetActiveRecursively(true);
                                 
-                                    float _height = -0.345f;
                                     Vector3 _position = ScrollQuestTransform.localPosition;
-                                    _position.y = _height;
+                                    _position.y = -0.345f;
                                     ScrollQuestTransform.localPosition = _position;
     	                    }
     	    
@@ -193,9 +191,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	            ScrollMapShow = true;
 	            ScrollMapOpen = true;
 	            
-                float _transparency = 0.0f;
                 Color _colour = ScrollMapImage.color;
-                _colour.a = _transparency;
+                _colour.a = 0.0f;
                 ScrollMapImage.color = _colour;
             		
 		    ScrollMapObj.SetActiveRecursively(true);	        
@@ -229,11 +226,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	                if(directionVector.x > 0 && BikeIsGrounded)
 	                {
 	                    Vector3 _euler = BikeTransform.eulerAngles;
-	        	    float _y = _euler.y;
-	        	    float _x = _euler.x;
-	        	    float _z = _euler.z;
-	                    _y = _y + 5 * directionVector.x;
-	               	    Quaternion _rotation = Quaternion.Euler(_x,_y,_z);
+	               	    Quaternion _rotation = Quaternion.Euler(_euler.x, _euler.y + 5 * directionVector.x, _euler.z);
                             BikeTransform.localRotation = _rotation ;
                             BikeFocusTransform.rotation = _rotation;
 	                    BikeLeaningRight = true;
@@ -243,11 +236,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	                else if(directionVector.x < 0 && BikeIsGrounded)
 	                {
 	                    Vector3 _euler = BikeTransform.eulerAngles;
-	        	    float _y = _euler.y;
-	        	    float _x = _euler.x;
-	        	    float _z = _euler.z;
-	                    _y = _y + 5 * directionVector.x;
-	               	    Quaternion _rotation = Quaternion.Euler(_x,_y,_z);
+	               	    Quaternion _rotation = Quaternion.Euler(_euler.x, _euler.y + 5 * directionVector.x, _euler.z);
                             BikeTransform.localRotation = _rotation ;
                             BikeFocusTransform.rotation = _rotation;
                             BikeAnimation["BikeLeaning"].speed = -2;
@@ -372,11 +361,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         else
                         {                                                
 	                        Vector3 _euler = BikeTransform.eulerAngles;
-	            	        float _y = _euler.y;
-	            	        float _x = _euler.x;
-	            	        float _z = _euler.z;
-	                        _y = _y + position.x;
-	                   	    Quaternion _rotation = Quaternion.Euler(_x,_y,_z);
+	                   	    Quaternion _rotation = Quaternion.Euler(_euler.x, _euler.y + position.x, _euler.z);
                     			    BikeTransform.localRotation = _rotation ;
                             		BikeFocusTransform.rotation = _rotation;
                              
@@ -462,21 +447,16 @@ public partial class DinosaurMainLoop : MonoBehaviour
             Vector3 euler = BikeFrontWheel.eulerAngles;
             x = euler.y;
             y = euler.x;
-            float z = euler.z;
-            z = z - 10 * BikeRigidbody.velocity.magnitude;
-            Quaternion rotation = Quaternion.Euler (y,x,z);
+            Quaternion rotation = Quaternion.Euler (y,x, euler.z - 10 * BikeRigidbody.velocity.magnitude);
             BikeFrontWheel.rotation = rotation;
             
             
             euler = BikeBackWheel.eulerAngles;
             x = euler.y;
             y = euler.x;
-            z = euler.z;
-            z = z - 10 * BikeRigidbody.velocity.magnitude;
-            rotation = Quaternion.Euler (y,x,z);
+            rotation = Quaternion.Euler (y,x, euler.z - 10 * BikeRigidbody.velocity.magnitude);
             BikeBackWheel.rotation = rotation;
             
-            float damping = 1.0f;
             float wantedRotationAngle;
             float wantedHeight;
 
@@ -489,9 +469,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
             currentRotationAngle = SmoothFollowCameraTransform.eulerAngles.y;
             currentHeight = SmoothFollowCameraTransform.position.y;
                     
-            damping = Time.deltaTime;                    
-            currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, SmoothFollowRotationDamping * damping);
-            currentHeight = Mathf.Lerp (currentHeight, wantedHeight, SmoothFollowHeightDamping * damping);                    
+            float timeDamping = Time.deltaTime;                    
+            currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, SmoothFollowRotationDamping * timeDamping);
+            currentHeight = Mathf.Lerp (currentHeight, wantedHeight, SmoothFollowHeightDamping * timeDamping);                    
             Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
             
             Vector3 pos = SmoothFollowTarget.position;
