@@ -142,17 +142,14 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			if(ParachuteAppearWait <= 0)
 				{
 				ParachuteAlive = true;
-				int YNo = 90;
 				Vector3 TempPosition = ParachuteTransform.position;
-				TempPosition.y = YNo;
+				TempPosition.y = 90;
 				ParachuteTransform.position = TempPosition;
-				float ZNo = Random.Range(-25f, 45f);
 				TempPosition = ParachuteTransform.position;
-				TempPosition.z = ZNo;
+				TempPosition.z = Random.Range(-25f, 45f);
 				ParachuteTransform.position = TempPosition;
-				float XNo = Random.Range(-140f, 110f);
 				TempPosition = ParachuteTransform.position;
-				TempPosition.x = XNo;
+				TempPosition.x = Random.Range(-140f, 110f);
 				ParachuteTransform.position = TempPosition;
 				ParachuteAir = true;		
 				ParachuteGround = false;
@@ -314,9 +311,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	public virtual void  BloodSlashSetup ()
 		{
 		BloodAlpha = 0;
-		float Alpha = 0;	
 		Color TempColor = BloodSlashImage.color;
-		TempColor.a = Alpha;
+		TempColor.a = 0;
 		BloodSlashImage.color = TempColor;		
 		BloodSlash = true;
 		Rect Inset = BloodSlashImage.pixelInset;
@@ -338,9 +334,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 	public virtual void  BloodSplashSetup ()
 		{
 		BloodAlpha = 0;
-		float Alpha = 0;	
 		Color TempColor = BloodSplashImage.color;
-		TempColor.a = Alpha;
+		TempColor.a = 0;
 		BloodSplashImage.color = TempColor;		
 		BloodSplash = true;
 		Rect Inset = BloodSplashImage.pixelInset;
@@ -378,33 +373,27 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			if(BloodPosionImage.color.a <= 0.35f)
 				{
 				BloodAlpha += 0.025f;
-				float Alpha = BloodAlpha;	
 				Color TempColor = BloodPosionImage.color;
-				TempColor.a = Alpha;
+				TempColor.a = BloodAlpha;
 				BloodPosionImage.color = TempColor;		
-				float x = BloodPosionImage.pixelInset.x - 20 * TScreenX;
 				Rect Inset = BloodPosionImage.pixelInset;
-				Inset.x = x;
+				Inset.x = BloodPosionImage.pixelInset.x - 20 * TScreenX;
 				BloodPosionImage.pixelInset = Inset;	
-				float y = BloodPosionImage.pixelInset.y - 20 * TScreenY;
 				Inset = BloodPosionImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodPosionImage.pixelInset.y - 20 * TScreenY;
 				BloodPosionImage.pixelInset = Inset;
-				float w = BloodPosionImage.pixelInset.width + 50 * TScreenX;
 				Inset = BloodPosionImage.pixelInset;
-				Inset.width = w;
+				Inset.width = BloodPosionImage.pixelInset.width + 50 * TScreenX;
 				BloodPosionImage.pixelInset = Inset;	
-				float h = BloodPosionImage.pixelInset.height + 50 * TScreenY;
 				Inset = BloodPosionImage.pixelInset;
-				Inset.height = h;
+				Inset.height = BloodPosionImage.pixelInset.height + 50 * TScreenY;
 				BloodPosionImage.pixelInset = Inset;
 				}
 			else
 				{
 				BloodWait += 1;
-				float y = BloodPosionImage.pixelInset.y - 0.5f;
 				Rect Inset = BloodPosionImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodPosionImage.pixelInset.y - 0.5f;
 				BloodPosionImage.pixelInset = Inset;
 				if(BloodWait > 60)
 					{
@@ -421,33 +410,27 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			if(BloodSlashImage.color.a <= 0.35f)
 				{
 				BloodAlpha += 0.02f;
-				float Alpha = BloodAlpha;	
 				Color TempColor = BloodSlashImage.color;
-				TempColor.a = Alpha;
+				TempColor.a = BloodAlpha;
 				BloodSlashImage.color = TempColor;	
-				float x = BloodSlashImage.pixelInset.x - 20 * TScreenX;
 				Rect Inset = BloodSlashImage.pixelInset;
-				Inset.x = x;
+				Inset.x = BloodSlashImage.pixelInset.x - 20 * TScreenX;
 				BloodSlashImage.pixelInset = Inset;	
-				float y = BloodSlashImage.pixelInset.y - 20 * TScreenY;
 				Inset = BloodSlashImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodSlashImage.pixelInset.y - 20 * TScreenY;
 				BloodSlashImage.pixelInset = Inset;
-				float w = BloodSlashImage.pixelInset.width + 50 * TScreenX;
 				Inset = BloodSlashImage.pixelInset;
-				Inset.width = w;
+				Inset.width = BloodSlashImage.pixelInset.width + 50 * TScreenX;
 				BloodSlashImage.pixelInset = Inset;	
-				float h = BloodSlashImage.pixelInset.height + 50 * TScreenY;
 				Inset = BloodSlashImage.pixelInset;
-				Inset.height = h;
+				Inset.height = BloodSlashImage.pixelInset.height + 50 * TScreenY;
 				BloodSlashImage.pixelInset = Inset;
 				}
 			else
 				{
 				BloodWait += 1;
-				float y = BloodSlashImage.pixelInset.y - 0.5f;
 				Rect Inset = BloodSlashImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodSlashImage.pixelInset.y - 0.5f;
 				BloodSlashImage.pixelInset = Inset;
 				if(BloodWait > 60)
 					{
@@ -464,33 +447,27 @@ public partial class DinosaurMainLoop : MonoBehaviour
 			if(BloodSplashImage.color.a <= 0.35f)
 				{
 				BloodAlpha += 0.025f;
-				float Alpha = BloodAlpha;	
 				Color TempColor = BloodSplashImage.color;
-				TempColor.a = Alpha;
+				TempColor.a = BloodAlpha;
 				BloodSplashImage.color = TempColor;	
-				float x = BloodSplashImage.pixelInset.x - 20 * TScreenX;
 				Rect Inset = BloodSplashImage.pixelInset;
-				Inset.x = x;
+				Inset.x = BloodSplashImage.pixelInset.x - 20 * TScreenX;
 				BloodSplashImage.pixelInset = Inset;	
-				float y = BloodSplashImage.pixelInset.y - 20 * TScreenY;
 				Inset = BloodSplashImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodSplashImage.pixelInset.y - 20 * TScreenY;
 				BloodSplashImage.pixelInset = Inset;
-				float w = BloodSplashImage.pixelInset.width + 50 * TScreenX;
 				Inset = BloodSplashImage.pixelInset;
-				Inset.width = w;
+				Inset.width = BloodSplashImage.pixelInset.width + 50 * TScreenX;
 				BloodSplashImage.pixelInset = Inset;	
-				float h = BloodSplashImage.pixelInset.height + 50 * TScreenY;
 				Inset = BloodSplashImage.pixelInset;
-				Inset.height = h;
+				Inset.height = BloodSplashImage.pixelInset.height + 50 * TScreenY;
 				BloodSplashImage.pixelInset = Inset;
 				}
 			else
 				{
 				BloodWait += 1;
-				float y = BloodSplashImage.pixelInset.y - 0.5f;
 				Rect Inset = BloodSplashImage.pixelInset;
-				Inset.y = y;
+				Inset.y = BloodSplashImage.pixelInset.y - 0.5f;
 				BloodSplashImage.pixelInset = Inset;
 				if(BloodWait > 60)
 					{
