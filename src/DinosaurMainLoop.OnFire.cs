@@ -28,7 +28,6 @@ public partial class DinosaurMainLoop : MonoBehaviour
 		GunBulletsImage.texture = GunBulletsTexture[GunBulletsNo];
 			
 		RaycastHit hit;
-		hit = new RaycastHit();
     	
 		FireAimTargetTrans.LookAt(aimTarget);
 	
@@ -43,7 +42,6 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				{
 					if(hit.transform == SabertoothColTrans[iLoop].transform)
 					{
-						cloneGO = null;
 						cloneGO = (GameObject)Instantiate(HitParticles, hit.transform.position, hit.transform.rotation);
 						cloneGO.transform.parent = SabertoothColTrans[iLoop].transform;
 
