@@ -222,9 +222,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				OurExecutionOrderController.enabled = true;
 				OurGunAimer.enabled = true;
 					
-				WeaponStateController CallChangeFire;
-				CallChangeFire = (WeaponStateController)GameObject.Find ("Human").GetComponent(typeof(WeaponStateController));
-				CallChangeFire.ChangeFire();
+				WeaponStateController humanWeaponStateController = (WeaponStateController)GameObject.Find ("Human").GetComponent(typeof(WeaponStateController));
+				humanWeaponStateController.ChangeFire();
 					
 				OurNormalCharacterMotor.controller.SimpleMove(Vector3.zero); 
 			}
@@ -437,12 +436,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				//
 				RadarTransform.position = CameraRadarTransform.position;
 				//
-				float CalculateCameraYRotation;
-				CalculateCameraYRotation = GameCameraTransform.rotation.y;
-				Quaternion CalculateRadarRotation;
-				CalculateRadarRotation = RadarTransform.rotation;
-				CalculateRadarRotation.y = CalculateCameraYRotation;
-				RadarTransform.rotation = CalculateRadarRotation;
+				Quaternion radarRotation = RadarTransform.rotation;
+				radarRotation.y = GameCameraTransform.rotation.y;
+				RadarTransform.rotation = radarRotation;
 				//
 				
 				//
@@ -472,9 +468,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 				ScrollMapClose = true;
 				ScrollMapAnimation.CrossFade("ScrollClose");
 				// set the scroll back to pretty visible
-				float ScrollMapImageAlphaVar = 0.40f;
 				Color ScrollMapImageColourVar = ScrollMapImage.color;
-						ScrollMapImageColourVar.a = ScrollMapImageAlphaVar;
+						ScrollMapImageColourVar.a = 0.40f;
 						ScrollMapImage.color = ScrollMapImageColourVar;
 				//
 				MapDilophosaurusImage.enabled = false;	
@@ -622,9 +617,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 							//
 							// set the scroll to be invisible because it is not fully open yet ,
 							// will be sent back to visible when fully open
-							float ScrollMapImageAlpha = 0.0f;
 							Color ScrollMapImageColour = ScrollMapImage.color;
-									ScrollMapImageColour.a = ScrollMapImageAlpha;
+									ScrollMapImageColour.a = 0.0f;
 									ScrollMapImage.color = ScrollMapImageColour;
 							//
 							ScrollMapObj.SetActiveRecursively (true);	
@@ -662,9 +656,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 							//
 							// set the scroll to be invisible because it is not fully open yet ,
 							// will be sent back to visible when fully open
-							float ScrollMapImageAlpha128 = 0.0f;
 							Color ScrollMapImageColour128 = ScrollMapImage.color;
-									ScrollMapImageColour128.a = ScrollMapImageAlpha128;
+									ScrollMapImageColour128.a = 0.0f;
 									ScrollMapImage.color = ScrollMapImageColour128;
 							//
 							ScrollMapObj.SetActiveRecursively (true);	
@@ -861,9 +854,8 @@ public partial class DinosaurMainLoop : MonoBehaviour
 							ScrollQuestShow = true;
 							ScrollIntoQuest = true;
 							ScrollQuestObj.SetActiveRecursively(true);
-							float ScrollQuestTransformCorrectedYPos = -0.345f;
 							Vector3 ScrollQuestTransformPos = ScrollQuestTransform.localPosition;
-									ScrollQuestTransformPos.y = ScrollQuestTransformCorrectedYPos;
+									ScrollQuestTransformPos.y = -0.345f;
 									ScrollQuestTransform.localPosition = ScrollQuestTransformPos;
 						}
 						//
