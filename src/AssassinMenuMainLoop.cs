@@ -1533,26 +1533,20 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
         ScrollOpenTime = 0;
         ScrollIntoQuest = false;
         {
-            float yPos;
-            yPos = 3.375f;
             UnityEngine.Vector3 v = this.ScrollMenuTransform.position;
-            v.y = yPos;
+            v.y = 3.375f;
             this.ScrollMenuTransform.position = v;
         }
         if (this.IpadVersion || this.OurScreenWidth == 1024)
         {
-            float zPos;
-            zPos = 237.5f;
             UnityEngine.Vector3 v2 = this.ScrollMenuTransform.position;
-            v2.z = zPos;
+            v2.z = 237.5f;
             this.ScrollMenuTransform.position = v2;
         }
         else
         {
-            float zPos2;
-            zPos2 = 237.96f;
             UnityEngine.Vector3 v3 = this.ScrollMenuTransform.position;
-            v3.z = zPos2;
+            v3.z = 237.96f;
             this.ScrollMenuTransform.position = v3;
         }
         MenuBackGroundImage.enabled = true;
@@ -2565,17 +2559,13 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             if (!this.IphoneVersion && !this.IpadVersion)
             {
                 {
-                    int yTextPos;
-                    yTextPos = 165;
                     UnityEngine.Vector2 v = this.MenuPlayButtonText.pixelOffset;
-                    v.y = yTextPos;
+                    v.y = 165;
                     this.MenuPlayButtonText.pixelOffset = v;
                 }
                 {
-                    int yPos;
-                    yPos = 138;
                     UnityEngine.Rect r = this.MenuPlayButtonImage.pixelInset;
-                    r.y = yPos;
+                    r.y = 138;
                     this.MenuPlayButtonImage.pixelInset = r;
                 }
                 MenuPlayAboveImage.enabled = true;
@@ -2601,18 +2591,14 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             {
                 if (!(ScrollMenuTransform.position.z >= 238.2f))
                 {
-                    float zPos;
-                    zPos = ScrollMenuTransform.position.z + 0.05f;
                     UnityEngine.Vector3 v = ScrollMenuTransform.position;
-                    v.z = zPos;
+                    v.z = ScrollMenuTransform.position.z + 0.05f;
                     ScrollMenuTransform.position = v;
                 }
                 if (!(ScrollMenuTransform.position.y >= 3.45f))
                 {
-                    float yPos;
-                    yPos = ScrollMenuTransform.position.y + 0.01f;
                     UnityEngine.Vector3 v2 = ScrollMenuTransform.position;
-                    v2.y = yPos;
+                    v2.y = ScrollMenuTransform.position.y + 0.01f;
                     ScrollMenuTransform.position = v2;
                 }
             }
@@ -2620,27 +2606,21 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             {
                 if (!(ScrollMenuTransform.position.z >= 238.2f))
                 {
-                    float zPos2;
-                    zPos2 = ScrollMenuTransform.position.z + 0.01f;
                     UnityEngine.Vector3 v3 = ScrollMenuTransform.position;
-                    v3.z = zPos2;
+                    v3.z = ScrollMenuTransform.position.z + 0.01f;
                     ScrollMenuTransform.position = v3;
                 }
                 if (!(ScrollMenuTransform.position.y >= 3.45f))
                 {
-                    float yPos2;
-                    yPos2 = ScrollMenuTransform.position.y + 0.01f;
                     UnityEngine.Vector3 v4 = ScrollMenuTransform.position;
-                    v4.y = yPos2;
+                    v4.y = ScrollMenuTransform.position.y + 0.01f;
                     ScrollMenuTransform.position = v4;
                 }
             }
             if (!(ScrollMenuTransform.position.z >= 238.2f))
             {
-                float zPos3;
-                zPos3 = ScrollMenuTransform.position.z + 0.01f;
                 UnityEngine.Vector3 v5 = ScrollMenuTransform.position;
-                v5.z = zPos3;
+                v5.z = ScrollMenuTransform.position.z + 0.01f;
                 ScrollMenuTransform.position = v5;
             }
             if (!ScrollMenuAnimation.isPlaying)
@@ -2673,18 +2653,14 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
                 {
                     if (!(ScrollMenuTransform.position.z <= 237.5f))
                     {
-                        float zPos4;
-                        zPos4 = ScrollMenuTransform.position.z - 0.05f;
                         UnityEngine.Vector3 v6 = ScrollMenuTransform.position;
-                        v6.z = zPos4;
+                        v6.z = ScrollMenuTransform.position.z - 0.05f;
                         ScrollMenuTransform.position = v6;
                     }
                     if (!(ScrollMenuTransform.position.y <= 3.375f))
                     {
-                        float yPos3;
-                        yPos3 = ScrollMenuTransform.position.y - 0.01f;
                         UnityEngine.Vector3 v7 = ScrollMenuTransform.position;
-                        v7.y = yPos3;
+                        v7.y = ScrollMenuTransform.position.y - 0.01f;
                         ScrollMenuTransform.position = v7;
                     }
                 }
@@ -2692,18 +2668,14 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
                 {
                     if (!(ScrollMenuTransform.position.z <= 237.96f))
                     {
-                        float zPos5;
-                        zPos5 = ScrollMenuTransform.position.z - 0.01f;
                         UnityEngine.Vector3 v8 = ScrollMenuTransform.position;
-                        v8.z = zPos5;
+                        v8.z = ScrollMenuTransform.position.z - 0.01f;
                         ScrollMenuTransform.position = v8;
                     }
                     if (!(ScrollMenuTransform.position.y <= 3.375f))
                     {
-                        float yPos4;
-                        yPos4 = ScrollMenuTransform.position.y - 0.01f;
                         UnityEngine.Vector3 v9 = ScrollMenuTransform.position;
-                        v9.y = yPos4;
+                        v9.y = ScrollMenuTransform.position.y - 0.01f;
                         ScrollMenuTransform.position = v9;
                     }
                 }
@@ -2764,10 +2736,8 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
         Alpha = 0.5F;
         FadeDir = (-1);
         {
-            float alpha;
-            alpha = Alpha;
             UnityEngine.Color v = FadeOutImage.color;
-            v.a = alpha;
+            v.a = Alpha;
             FadeOutImage.color = v;
         }
         FadeOutImage.enabled = true;
@@ -2778,10 +2748,8 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
         {
             Alpha -= FadeSpeed;
             {
-                float alpha;
-                alpha = Alpha;
                 UnityEngine.Color v = FadeOutImage.color;
-                v.a = alpha;
+                v.a = Alpha;
                 FadeOutImage.color = v;
             }
             if (!(FadeOutImage.color.a > 0))
