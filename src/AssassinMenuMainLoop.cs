@@ -1270,11 +1270,11 @@ public class AssassinMenuMainLoop : UnityEngine.MonoBehaviour
             MenuSungaText.text = SungaAmount.ToString("f0");
             if (this.IphoneVersion)
             {
-                GameCenterBinding.reportScore((long)SungaAmount, "Dino_Assassin_Sunga");
+                GameCenterBinding.reportScore(SungaAmount, "Dino_Assassin_Sunga");
             }
             if (this.IpadVersion)
             {
-                GameCenterBinding.reportScore((long)SungaAmount, "Dino_Assassin_Sunga_HD");
+                GameCenterBinding.reportScore(SungaAmount, "Dino_Assassin_Sunga_HD");
             }
         }
         if (UnityEngine.PlayerPrefs.GetInt((QuestNo < 18) ? ("Level" + LevelNo + "DataAmount" + (QuestNo + 1)) : ("Level" + (LevelNo + 1) + "DataAmount1")) >= 1)
