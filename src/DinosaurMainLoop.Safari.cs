@@ -61,19 +61,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         ElephantWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _z = Elephant[((int)ElLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position = ElephantSplashMoveTransform.position;
-                                    float _y;
-                                    __position.y = _y = _z;
-                                    Vector3 _position;
-                                    ElephantSplashMoveTransform.position = _position = __position;
+                                    v = ElephantSplashMoveTransform.position;
+                                    v.y = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    ElephantSplashMoveTransform.position = v;
                                 }
-                                float _z2 = Elephant[((int)ElLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position2 = ElephantSplashStandTransform.position;
-                                float _y2;
-                                __position2.y = _y2 = _z2;
-                                Vector3 _position2;
-                                ElephantSplashStandTransform.position = _position2 = __position2;
+                                v = ElephantSplashStandTransform.position;
+                                v.y = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ElephantSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -85,12 +79,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     ElephantWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _z3 = Elephant[((int)ElLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position3 = ElephantSplashStandTransform.position;
-                                float _y3;
-                                __position3.y = _y3 = _z3;
-                                Vector3 _position3;
-                                ElephantSplashStandTransform.position = _position3 = __position3;
+                                v = ElephantSplashStandTransform.position;
+                                v.y = Elephant[ElLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ElephantSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -282,18 +273,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         Elephant[((int)ElLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _c = Elephant[((int)ElLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position4 = Elephant[((int)ElLoop)].position;
-                    float _x;
-                    __position4.x = _x = _c;
-                    Vector3 _position4;
-                    Elephant[((int)ElLoop)].position = _position4 = __position4;
-                    float _d = Elephant[((int)ElLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position5 = Elephant[((int)ElLoop)].position;
-                    float _z4;
-                    __position5.z = _z4 = _d;
-                    Vector3 _position5;
-                    Elephant[((int)ElLoop)].position = _position5 = __position5;
+                    v = Elephant[ElLoop].position;
+                    v.x = Elephant[ElLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    Elephant[ElLoop].position = v;
+                    v = Elephant[ElLoop].position;
+                    v.z = Elephant[ElLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    Elephant[ElLoop].position = v;
                     v = Elephant[((int)ElLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -392,19 +377,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         RhinoWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _f = Rhino[((int)RhLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position6 = RhinoSplashMoveTransform.position;
-                                    float _y4;
-                                    __position6.y = _y4 = _f;
-                                    Vector3 _position6;
-                                    RhinoSplashMoveTransform.position = _position6 = __position6;
+                                    v = RhinoSplashMoveTransform.position;
+                                    v.y = Rhino[RhLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    RhinoSplashMoveTransform.position = v;
                                 }
-                                float _f2 = Rhino[((int)RhLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position7 = RhinoSplashStandTransform.position;
-                                float _y5;
-                                __position7.y = _y5 = _f2;
-                                Vector3 _position7;
-                                RhinoSplashStandTransform.position = _position7 = __position7;
+                                v = RhinoSplashStandTransform.position;
+                                v.y = Rhino[RhLoop].position.y - RayHitSomething.distance + 0.01f;
+                                RhinoSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -416,12 +395,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     RhinoWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _f3 = Rhino[((int)RhLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position8 = RhinoSplashStandTransform.position;
-                                float _y6;
-                                __position8.y = _y6 = _f3;
-                                Vector3 _position8;
-                                RhinoSplashStandTransform.position = _position8 = __position8;
+                                v = RhinoSplashStandTransform.position;
+                                v.y = Rhino[RhLoop].position.y - RayHitSomething.distance + 0.01f;
+                                RhinoSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -613,18 +589,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         Rhino[((int)RhLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _i = Rhino[((int)RhLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position9 = Rhino[((int)RhLoop)].position;
-                    float _x2;
-                    __position9.x = _x2 = _i;
-                    Vector3 _position9;
-                    Rhino[((int)RhLoop)].position = _position9 = __position9;
-                    float _j = Rhino[((int)RhLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position10 = Rhino[((int)RhLoop)].position;
-                    float _z5;
-                    __position10.z = _z5 = _j;
-                    Vector3 _position10;
-                    Rhino[((int)RhLoop)].position = _position10 = __position10;
+                    v = Rhino[RhLoop].position;
+                    v.x = Rhino[RhLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    Rhino[RhLoop].position = v;
+                    v = Rhino[RhLoop].position;
+                    v.z = Rhino[RhLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    Rhino[RhLoop].position = v;
                     v = Rhino[((int)RhLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -723,19 +693,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         GiraffeWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _l = Giraffe[((int)GfLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position11 = GiraffeSplashMoveTransform.position;
-                                    float _y7;
-                                    __position11.y = _y7 = _l;
-                                    Vector3 _position11;
-                                    GiraffeSplashMoveTransform.position = _position11 = __position11;
+                                    v = GiraffeSplashMoveTransform.position;
+                                    v.y = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    GiraffeSplashMoveTransform.position = v;
                                 }
-                                float _l2 = Giraffe[((int)GfLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position12 = GiraffeSplashStandTransform.position;
-                                float _y8;
-                                __position12.y = _y8 = _l2;
-                                Vector3 _position12;
-                                GiraffeSplashStandTransform.position = _position12 = __position12;
+                                v = GiraffeSplashStandTransform.position;
+                                v.y = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+                                GiraffeSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -747,12 +711,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     GiraffeWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _l3 = Giraffe[((int)GfLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position13 = GiraffeSplashStandTransform.position;
-                                float _y9;
-                                __position13.y = _y9 = _l3;
-                                Vector3 _position13;
-                                GiraffeSplashStandTransform.position = _position13 = __position13;
+                                v = GiraffeSplashStandTransform.position;
+                                v.y = Giraffe[GfLoop].position.y - RayHitSomething.distance + 0.01f;
+                                GiraffeSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -944,18 +905,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         Giraffe[((int)GfLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _o = Giraffe[((int)GfLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position14 = Giraffe[((int)GfLoop)].position;
-                    float _x3;
-                    __position14.x = _x3 = _o;
-                    Vector3 _position14;
-                    Giraffe[((int)GfLoop)].position = _position14 = __position14;
-                    float _p = Giraffe[((int)GfLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position15 = Giraffe[((int)GfLoop)].position;
-                    float _z6;
-                    __position15.z = _z6 = _p;
-                    Vector3 _position15;
-                    Giraffe[((int)GfLoop)].position = _position15 = __position15;
+                    v = Giraffe[GfLoop].position;
+                    v.x = Giraffe[GfLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    Giraffe[GfLoop].position = v;
+                    v = Giraffe[GfLoop].position;
+                    v.z = Giraffe[GfLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    Giraffe[GfLoop].position = v;
                     v = Giraffe[((int)GfLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -1054,19 +1009,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         LionWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _r = Lioness[((int)LiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position16 = LionSplashMoveTransform.position;
-                                    float _y10;
-                                    __position16.y = _y10 = _r;
-                                    Vector3 _position16;
-                                    LionSplashMoveTransform.position = _position16 = __position16;
+                                    v = LionSplashMoveTransform.position;
+                                    v.y = Lioness[LiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    LionSplashMoveTransform.position = v;
                                 }
-                                float _r2 = Lioness[((int)LiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position17 = LionSplashStandTransform.position;
-                                float _y11;
-                                __position17.y = _y11 = _r2;
-                                Vector3 _position17;
-                                LionSplashStandTransform.position = _position17 = __position17;
+                                v = LionSplashStandTransform.position;
+                                v.y = Lioness[LiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                LionSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -1078,12 +1027,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     LionWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _r3 = Lioness[((int)LiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position18 = LionSplashStandTransform.position;
-                                float _y12;
-                                __position18.y = _y12 = _r3;
-                                Vector3 _position18;
-                                LionSplashStandTransform.position = _position18 = __position18;
+                                v = LionSplashStandTransform.position;
+                                v.y = Lioness[LiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                LionSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -1275,18 +1221,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         Lioness[((int)LiLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _u = Lioness[((int)LiLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position19 = Lioness[((int)LiLoop)].position;
-                    float _x4;
-                    __position19.x = _x4 = _u;
-                    Vector3 _position19;
-                    Lioness[((int)LiLoop)].position = _position19 = __position19;
-                    float _v = Lioness[((int)LiLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position20 = Lioness[((int)LiLoop)].position;
-                    float _z7;
-                    __position20.z = _z7 = _v;
-                    Vector3 _position20;
-                    Lioness[((int)LiLoop)].position = _position20 = __position20;
+                    v = Lioness[LiLoop].position;
+                    v.x = Lioness[LiLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    Lioness[LiLoop].position = v;
+                    v = Lioness[LiLoop].position;
+                    v.z = Lioness[LiLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    Lioness[LiLoop].position = v;
                     v = Lioness[((int)LiLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -1385,19 +1325,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         ReedBuckWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _x5 = ReedBuck[((int)RbLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position21 = ReedBuckSplashMoveTransform.position;
-                                    float _y13;
-                                    __position21.y = _y13 = _x5;
-                                    Vector3 _position21;
-                                    ReedBuckSplashMoveTransform.position = _position21 = __position21;
+                                    v = ReedBuckSplashMoveTransform.position;
+                                    v.y = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    ReedBuckSplashMoveTransform.position = v;
                                 }
-                                float _x6 = ReedBuck[((int)RbLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position22 = ReedBuckSplashStandTransform.position;
-                                float _y14;
-                                __position22.y = _y14 = _x6;
-                                Vector3 _position22;
-                                ReedBuckSplashStandTransform.position = _position22 = __position22;
+                                v = ReedBuckSplashStandTransform.position;
+                                v.y = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ReedBuckSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -1409,12 +1343,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     ReedBuckWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _x7 = ReedBuck[((int)RbLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position23 = ReedBuckSplashStandTransform.position;
-                                float _y15;
-                                __position23.y = _y15 = _x7;
-                                Vector3 _position23;
-                                ReedBuckSplashStandTransform.position = _position23 = __position23;
+                                v = ReedBuckSplashStandTransform.position;
+                                v.y = ReedBuck[RbLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ReedBuckSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -1606,18 +1537,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         ReedBuck[((int)RbLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _aa2 = ReedBuck[((int)RbLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position24 = ReedBuck[((int)RbLoop)].position;
-                    float _x8;
-                    __position24.x = _x8 = _aa2;
-                    Vector3 _position24;
-                    ReedBuck[((int)RbLoop)].position = _position24 = __position24;
-                    float _ab = ReedBuck[((int)RbLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position25 = ReedBuck[((int)RbLoop)].position;
-                    float _z9;
-                    __position25.z = _z9 = _ab;
-                    Vector3 _position25;
-                    ReedBuck[((int)RbLoop)].position = _position25 = __position25;
+                    v = ReedBuck[RbLoop].position;
+                    v.x = ReedBuck[RbLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    ReedBuck[RbLoop].position = v;
+                    v = ReedBuck[RbLoop].position;
+                    v.z = ReedBuck[RbLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    ReedBuck[RbLoop].position = v;
                     v = ReedBuck[((int)RbLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -1716,19 +1641,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         ZebraWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _bc = Zebra[((int)ZeLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position26 = ZebraSplashMoveTransform.position;
-                                    float _y17;
-                                    __position26.y = _y17 = _bc;
-                                    Vector3 _position26;
-                                    ZebraSplashMoveTransform.position = _position26 = __position26;
+                                    v = ZebraSplashMoveTransform.position;
+                                    v.y = Zebra[ZeLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    ZebraSplashMoveTransform.position = v;
                                 }
-                                float _bc2 = Zebra[((int)ZeLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position27 = ZebraSplashStandTransform.position;
-                                float _y18;
-                                __position27.y = _y18 = _bc2;
-                                Vector3 _position27;
-                                ZebraSplashStandTransform.position = _position27 = __position27;
+                                v = ZebraSplashStandTransform.position;
+                                v.y = Zebra[ZeLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ZebraSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -1740,12 +1659,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     ZebraWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _bc3 = Zebra[((int)ZeLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position28 = ZebraSplashStandTransform.position;
-                                float _y19;
-                                __position28.y = _y19 = _bc3;
-                                Vector3 _position28;
-                                ZebraSplashStandTransform.position = _position28 = __position28;
+                                v = ZebraSplashStandTransform.position;
+                                v.y = Zebra[ZeLoop].position.y - RayHitSomething.distance + 0.01f;
+                                ZebraSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -1937,18 +1853,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         Zebra[((int)ZeLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _ec = Zebra[((int)ZeLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position29 = Zebra[((int)ZeLoop)].position;
-                    float _x9;
-                    __position29.x = _x9 = _ec;
-                    Vector3 _position29;
-                    Zebra[((int)ZeLoop)].position = _position29 = __position29;
-                    float _fc = Zebra[((int)ZeLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position30 = Zebra[((int)ZeLoop)].position;
-                    float _z10;
-                    __position30.z = _z10 = _fc;
-                    Vector3 _position30;
-                    Zebra[((int)ZeLoop)].position = _position30 = __position30;
+                    v = Zebra[ZeLoop].position;
+                    v.x = Zebra[ZeLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    Zebra[ZeLoop].position = v;
+                    v = Zebra[ZeLoop].position;
+                    v.z = Zebra[ZeLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    Zebra[ZeLoop].position = v;
                     v = Zebra[((int)ZeLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
@@ -2047,19 +1957,13 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                     {
                                         WildeBeastWaterSplashMove.SetActiveRecursively((bool)true);
                                     }
-                                    float _hc = WildeBeast[((int)WiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                    Vector3 __position31 = WildeBeastSplashMoveTransform.position;
-                                    float _y20;
-                                    __position31.y = _y20 = _hc;
-                                    Vector3 _position31;
-                                    WildeBeastSplashMoveTransform.position = _position31 = __position31;
+                                    v = WildeBeastSplashMoveTransform.position;
+                                    v.y = WildeBeast[WiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                    WildeBeastSplashMoveTransform.position = v;
                                 }
-                                float _hc2 = WildeBeast[((int)WiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position32 = WildeBeastSplashStandTransform.position;
-                                float _y21;
-                                __position32.y = _y21 = _hc2;
-                                Vector3 _position32;
-                                WildeBeastSplashStandTransform.position = _position32 = __position32;
+                                v = WildeBeastSplashStandTransform.position;
+                                v.y = WildeBeast[WiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                WildeBeastSplashStandTransform.position = v;
                             }
                             else
                             {
@@ -2071,12 +1975,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                                 {
                                     WildeBeastWaterSplashStanding.SetActiveRecursively((bool)true);
                                 }
-                                float _hc3 = WildeBeast[((int)WiLoop)].position.y - RayHitSomething.distance + 0.01f;
-                                Vector3 __position33 = WildeBeastSplashStandTransform.position;
-                                float _y22;
-                                __position33.y = _y22 = _hc3;
-                                Vector3 _position33;
-                                WildeBeastSplashStandTransform.position = _position33 = __position33;
+                                v = WildeBeastSplashStandTransform.position;
+                                v.y = WildeBeast[WiLoop].position.y - RayHitSomething.distance + 0.01f;
+                                WildeBeastSplashStandTransform.position = v;
                             }
                         }
                         else
@@ -2268,18 +2169,12 @@ public partial class DinosaurMainLoop : MonoBehaviour
                         rndIntNo = UnityEngine.Random.Range((int)0, SafariSpawnMax);
                         WildeBeast[((int)WiLoop)].position = SafariSpawnTransform[((int)rndIntNo)].position;
                     }
-                    float _kc = WildeBeast[((int)WiLoop)].position.x + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position34 = WildeBeast[((int)WiLoop)].position;
-                    float _x10;
-                    __position34.x = _x10 = _kc;
-                    Vector3 _position34;
-                    WildeBeast[((int)WiLoop)].position = _position34 = __position34;
-                    float _lc = WildeBeast[((int)WiLoop)].position.z + UnityEngine.Random.Range(-1f, 1f);
-                    Vector3 __position35 = WildeBeast[((int)WiLoop)].position;
-                    float _z11;
-                    __position35.z = _z11 = _lc;
-                    Vector3 _position35;
-                    WildeBeast[((int)WiLoop)].position = _position35 = __position35;
+                    v = WildeBeast[WiLoop].position;
+                    v.x = WildeBeast[WiLoop].position.x + UnityEngine.Random.Range(-1f, 1f);
+                    WildeBeast[WiLoop].position = v;
+                    v = WildeBeast[WiLoop].position;
+                    v.z = WildeBeast[WiLoop].position.z + UnityEngine.Random.Range(-1f, 1f);
+                    WildeBeast[WiLoop].position = v;
                     v = WildeBeast[((int)WiLoop)].eulerAngles;
                     x = v.y;
                     y = v.x;
