@@ -6,6 +6,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
     public virtual void SafariBehaviourUpdate()
     {
         Vector3 v;
+        Color AnimalColor;
         AnimalDistance = Vector3.Distance(Elephant[(int)0].position, AssassinTransform.position);
         if (!(AnimalDistance >= 80))
         {
@@ -221,12 +222,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 ElephantShadowRealObj[((int)ElLoop)].SetActiveRecursively((bool)false);
                 ElephantRenderer[((int)ElLoop)].material = FadeElephantMaterial[((int)ElLoop)];
                 ElephantFadeDead[((int)ElLoop)] = (int)1;
-                float _a = ElephantFadeDead[((int)ElLoop)];
-                Color _color = FadeElephantMaterial[((int)ElLoop)].color;
-                float _8;
-                _color.a = _8 = _a;
-                Color _color0;
-                FadeElephantMaterial[((int)ElLoop)].color = _color0 = _color;
+                AnimalColor = FadeElephantMaterial[ElLoop].color;
+                AnimalColor.a = ElephantFadeDead[ElLoop];
+                FadeElephantMaterial[ElLoop].color = AnimalColor;
             }
             if (ElephantDead[((int)ElLoop)] && ElephantRenderer[((int)ElLoop)].enabled)
             {
@@ -234,12 +232,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ElephantFadeDead[((int)ElLoop)] -= 0.01f;
                 }
-                float _b = ElephantFadeDead[((int)ElLoop)];
-                Color _color2 = FadeElephantMaterial[((int)ElLoop)].color;
-                float _9;
-                _color2.a = _9 = _b;
-                Color _color3;
-                FadeElephantMaterial[((int)ElLoop)].color = _color3 = _color2;
+                AnimalColor = FadeElephantMaterial[ElLoop].color;
+                AnimalColor.a = ElephantFadeDead[ElLoop];
+                FadeElephantMaterial[ElLoop].color = AnimalColor;
                 if (!(FadeElephantMaterial[((int)ElLoop)].color.a > 0))
                 {
                     ElephantHitCount[((int)ElLoop)] = (int)0;
@@ -299,12 +294,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ElephantFadeDead[((int)ElLoop)] += 0.05f;
                 }
-                float _e = ElephantFadeDead[((int)ElLoop)];
-                Color _color4 = FadeElephantMaterial[((int)ElLoop)].color;
-                float _a2;
-                _color4.a = _a2 = _e;
-                Color _color5;
-                FadeElephantMaterial[((int)ElLoop)].color = _color5 = _color4;
+                AnimalColor = FadeElephantMaterial[ElLoop].color;
+                AnimalColor.a = ElephantFadeDead[ElLoop];
+                FadeElephantMaterial[ElLoop].color = AnimalColor;
                 if (!(FadeElephantMaterial[((int)ElLoop)].color.a < 1))
                 {
                     ElephantRenderer[((int)ElLoop)].material = ElephantMaterial;
@@ -537,12 +529,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 RhinoShadowRealObj[((int)RhLoop)].SetActiveRecursively((bool)false);
                 RhinoRenderer[((int)RhLoop)].material = FadeRhinoMaterial[((int)RhLoop)];
                 RhinoFadeDead[((int)RhLoop)] = (int)1;
-                float _g = RhinoFadeDead[((int)RhLoop)];
-                Color _color6 = FadeRhinoMaterial[((int)RhLoop)].color;
-                float _aa;
-                _color6.a = _aa = _g;
-                Color _color7;
-                FadeRhinoMaterial[((int)RhLoop)].color = _color7 = _color6;
+                AnimalColor = FadeRhinoMaterial[RhLoop].color;
+                AnimalColor.a = RhinoFadeDead[RhLoop];
+                FadeRhinoMaterial[RhLoop].color = AnimalColor;
             }
             if (RhinoDead[((int)RhLoop)] && RhinoRenderer[((int)RhLoop)].enabled)
             {
@@ -550,12 +539,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     RhinoFadeDead[((int)RhLoop)] -= 0.01f;
                 }
-                float _h = RhinoFadeDead[((int)RhLoop)];
-                Color _color8 = FadeRhinoMaterial[((int)RhLoop)].color;
-                float _ba;
-                _color8.a = _ba = _h;
-                Color _color9;
-                FadeRhinoMaterial[((int)RhLoop)].color = _color9 = _color8;
+                AnimalColor = FadeRhinoMaterial[RhLoop].color;
+                AnimalColor.a = RhinoFadeDead[RhLoop];
+                FadeRhinoMaterial[RhLoop].color = AnimalColor;
                 if (!(FadeRhinoMaterial[((int)RhLoop)].color.a > 0))
                 {
                     RhinoHitCount[((int)RhLoop)] = (int)0;
@@ -615,12 +601,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     RhinoFadeDead[((int)RhLoop)] += 0.05f;
                 }
-                float _k = RhinoFadeDead[((int)RhLoop)];
-                Color _color10 = FadeRhinoMaterial[((int)RhLoop)].color;
-                float _ca;
-                _color10.a = _ca = _k;
-                Color _color11;
-                FadeRhinoMaterial[((int)RhLoop)].color = _color11 = _color10;
+                AnimalColor = FadeRhinoMaterial[RhLoop].color;
+                AnimalColor.a = RhinoFadeDead[RhLoop];
+                FadeRhinoMaterial[RhLoop].color = AnimalColor;
                 if (!(FadeRhinoMaterial[((int)RhLoop)].color.a < 1))
                 {
                     RhinoRenderer[((int)RhLoop)].material = RhinoMaterial;
@@ -853,12 +836,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 GiraffeShadowRealObj[((int)GfLoop)].SetActiveRecursively((bool)false);
                 GiraffeRenderer[((int)GfLoop)].material = FadeGiraffeMaterial[((int)GfLoop)];
                 GiraffeFadeDead[((int)GfLoop)] = (int)1;
-                float _m = GiraffeFadeDead[((int)GfLoop)];
-                Color _color12 = FadeGiraffeMaterial[((int)GfLoop)].color;
-                float _da;
-                _color12.a = _da = _m;
-                Color _color13;
-                FadeGiraffeMaterial[((int)GfLoop)].color = _color13 = _color12;
+                AnimalColor = FadeGiraffeMaterial[GfLoop].color;
+                AnimalColor.a = GiraffeFadeDead[GfLoop];
+                FadeGiraffeMaterial[GfLoop].color = AnimalColor;
             }
             if (GiraffeDead[((int)GfLoop)] && GiraffeRenderer[((int)GfLoop)].enabled)
             {
@@ -866,12 +846,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     GiraffeFadeDead[((int)GfLoop)] -= 0.01f;
                 }
-                float _n = GiraffeFadeDead[((int)GfLoop)];
-                Color _color14 = FadeGiraffeMaterial[((int)GfLoop)].color;
-                float _ea;
-                _color14.a = _ea = _n;
-                Color _color15;
-                FadeGiraffeMaterial[((int)GfLoop)].color = _color15 = _color14;
+                AnimalColor = FadeGiraffeMaterial[GfLoop].color;
+                AnimalColor.a = GiraffeFadeDead[GfLoop];
+                FadeGiraffeMaterial[GfLoop].color = AnimalColor;
                 if (!(FadeGiraffeMaterial[((int)GfLoop)].color.a > 0))
                 {
                     GiraffeHitCount[((int)GfLoop)] = (int)0;
@@ -931,12 +908,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     GiraffeFadeDead[((int)GfLoop)] += 0.05f;
                 }
-                float _q = GiraffeFadeDead[((int)GfLoop)];
-                Color _color16 = FadeGiraffeMaterial[((int)GfLoop)].color;
-                float _fa;
-                _color16.a = _fa = _q;
-                Color _color17;
-                FadeGiraffeMaterial[((int)GfLoop)].color = _color17 = _color16;
+                AnimalColor = FadeGiraffeMaterial[GfLoop].color;
+                AnimalColor.a = GiraffeFadeDead[GfLoop];
+                FadeGiraffeMaterial[GfLoop].color = AnimalColor;
                 if (!(FadeGiraffeMaterial[((int)GfLoop)].color.a < 1))
                 {
                     GiraffeRenderer[((int)GfLoop)].material = GiraffeMaterial;
@@ -1169,12 +1143,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 LionessShadowRealObj[((int)LiLoop)].SetActiveRecursively((bool)false);
                 LionessRenderer[((int)LiLoop)].material = FadeLionessMaterial[((int)LiLoop)];
                 LionessFadeDead[((int)LiLoop)] = (int)1;
-                float _s = LionessFadeDead[((int)LiLoop)];
-                Color _color18 = FadeLionessMaterial[((int)LiLoop)].color;
-                float _ga;
-                _color18.a = _ga = _s;
-                Color _color19;
-                FadeLionessMaterial[((int)LiLoop)].color = _color19 = _color18;
+                AnimalColor = FadeLionessMaterial[LiLoop].color;
+                AnimalColor.a = LionessFadeDead[LiLoop];
+                FadeLionessMaterial[LiLoop].color = AnimalColor;
             }
             if (LionessDead[((int)LiLoop)] && LionessRenderer[((int)LiLoop)].enabled)
             {
@@ -1182,12 +1153,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     LionessFadeDead[((int)LiLoop)] -= 0.01f;
                 }
-                float _t = LionessFadeDead[((int)LiLoop)];
-                Color _color20 = FadeLionessMaterial[((int)LiLoop)].color;
-                float _ha;
-                _color20.a = _ha = _t;
-                Color _color21;
-                FadeLionessMaterial[((int)LiLoop)].color = _color21 = _color20;
+                AnimalColor = FadeLionessMaterial[LiLoop].color;
+                AnimalColor.a = LionessFadeDead[LiLoop];
+                FadeLionessMaterial[LiLoop].color = AnimalColor;
                 if (!(FadeLionessMaterial[((int)LiLoop)].color.a > 0))
                 {
                     LionessHitCount[((int)LiLoop)] = (int)0;
@@ -1247,12 +1215,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     LionessFadeDead[((int)LiLoop)] += 0.05f;
                 }
-                float _w = LionessFadeDead[((int)LiLoop)];
-                Color _color22 = FadeLionessMaterial[((int)LiLoop)].color;
-                float _ia;
-                _color22.a = _ia = _w;
-                Color _color23;
-                FadeLionessMaterial[((int)LiLoop)].color = _color23 = _color22;
+                AnimalColor = FadeLionessMaterial[LiLoop].color;
+                AnimalColor.a = LionessFadeDead[LiLoop];
+                FadeLionessMaterial[LiLoop].color = AnimalColor;
                 if (!(FadeLionessMaterial[((int)LiLoop)].color.a < 1))
                 {
                     LionessRenderer[((int)LiLoop)].material = LionessMaterial;
@@ -1485,12 +1450,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 ReedBuckShadowRealObj[((int)RbLoop)].SetActiveRecursively((bool)false);
                 ReedBuckRenderer[((int)RbLoop)].material = FadeReedBuckMaterial[((int)RbLoop)];
                 ReedBuckFadeDead[((int)RbLoop)] = (int)1;
-                float _y16 = ReedBuckFadeDead[((int)RbLoop)];
-                Color _color24 = FadeReedBuckMaterial[((int)RbLoop)].color;
-                float _ja;
-                _color24.a = _ja = _y16;
-                Color _color25;
-                FadeReedBuckMaterial[((int)RbLoop)].color = _color25 = _color24;
+                AnimalColor = FadeReedBuckMaterial[RbLoop].color;
+                AnimalColor.a = ReedBuckFadeDead[RbLoop];
+                FadeReedBuckMaterial[RbLoop].color = AnimalColor;
             }
             if (ReedBuckDead[((int)RbLoop)] && ReedBuckRenderer[((int)RbLoop)].enabled)
             {
@@ -1498,12 +1460,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ReedBuckFadeDead[((int)RbLoop)] -= 0.01f;
                 }
-                float _z8 = ReedBuckFadeDead[((int)RbLoop)];
-                Color _color26 = FadeReedBuckMaterial[((int)RbLoop)].color;
-                float _ka;
-                _color26.a = _ka = _z8;
-                Color _color27;
-                FadeReedBuckMaterial[((int)RbLoop)].color = _color27 = _color26;
+                AnimalColor = FadeReedBuckMaterial[RbLoop].color;
+                AnimalColor.a = ReedBuckFadeDead[RbLoop];
+                FadeReedBuckMaterial[RbLoop].color = AnimalColor;
                 if (!(FadeReedBuckMaterial[((int)RbLoop)].color.a > 0))
                 {
                     ReedBuckHitCount[((int)RbLoop)] = (int)0;
@@ -1563,12 +1522,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ReedBuckFadeDead[((int)RbLoop)] += 0.05f;
                 }
-                float _ac = ReedBuckFadeDead[((int)RbLoop)];
-                Color _color28 = FadeReedBuckMaterial[((int)RbLoop)].color;
-                float _la;
-                _color28.a = _la = _ac;
-                Color _color29;
-                FadeReedBuckMaterial[((int)RbLoop)].color = _color29 = _color28;
+                AnimalColor = FadeReedBuckMaterial[RbLoop].color;
+                AnimalColor.a = ReedBuckFadeDead[RbLoop];
+                FadeReedBuckMaterial[RbLoop].color = AnimalColor;
                 if (!(FadeReedBuckMaterial[((int)RbLoop)].color.a < 1))
                 {
                     ReedBuckRenderer[((int)RbLoop)].material = ReedBuckMaterial;
@@ -1801,12 +1757,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 ZebraShadowRealObj[((int)ZeLoop)].SetActiveRecursively((bool)false);
                 ZebraRenderer[((int)ZeLoop)].material = FadeZebraMaterial[((int)ZeLoop)];
                 ZebraFadeDead[((int)ZeLoop)] = (int)1;
-                float _cc2 = ZebraFadeDead[((int)ZeLoop)];
-                Color _color30 = FadeZebraMaterial[((int)ZeLoop)].color;
-                float _ma;
-                _color30.a = _ma = _cc2;
-                Color _color31;
-                FadeZebraMaterial[((int)ZeLoop)].color = _color31 = _color30;
+                AnimalColor = FadeZebraMaterial[ZeLoop].color;
+                AnimalColor.a = ZebraFadeDead[ZeLoop];
+                FadeZebraMaterial[ZeLoop].color = AnimalColor;
             }
             if (ZebraDead[((int)ZeLoop)] && ZebraRenderer[((int)ZeLoop)].enabled)
             {
@@ -1814,12 +1767,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ZebraFadeDead[((int)ZeLoop)] -= 0.01f;
                 }
-                float _dc = ZebraFadeDead[((int)ZeLoop)];
-                Color _color32 = FadeZebraMaterial[((int)ZeLoop)].color;
-                float _na;
-                _color32.a = _na = _dc;
-                Color _color33;
-                FadeZebraMaterial[((int)ZeLoop)].color = _color33 = _color32;
+                AnimalColor = FadeZebraMaterial[ZeLoop].color;
+                AnimalColor.a = ZebraFadeDead[ZeLoop];
+                FadeZebraMaterial[ZeLoop].color = AnimalColor;
                 if (!(FadeZebraMaterial[((int)ZeLoop)].color.a > 0))
                 {
                     ZebraHitCount[((int)ZeLoop)] = (int)0;
@@ -1879,12 +1829,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     ZebraFadeDead[((int)ZeLoop)] += 0.05f;
                 }
-                float _gc = ZebraFadeDead[((int)ZeLoop)];
-                Color _color34 = FadeZebraMaterial[((int)ZeLoop)].color;
-                float _oa;
-                _color34.a = _oa = _gc;
-                Color _color35;
-                FadeZebraMaterial[((int)ZeLoop)].color = _color35 = _color34;
+                AnimalColor = FadeZebraMaterial[ZeLoop].color;
+                AnimalColor.a = ZebraFadeDead[ZeLoop];
+                FadeZebraMaterial[ZeLoop].color = AnimalColor;
                 if (!(FadeZebraMaterial[((int)ZeLoop)].color.a < 1))
                 {
                     ZebraRenderer[((int)ZeLoop)].material = ZebraMaterial;
@@ -2117,12 +2064,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 WildeBeastShadowRealObj[((int)WiLoop)].SetActiveRecursively((bool)false);
                 WildeBeastRenderer[((int)WiLoop)].material = FadeWildeBeastMaterial[((int)WiLoop)];
                 WildeBeastFadeDead[((int)WiLoop)] = (int)1;
-                float _ic = WildeBeastFadeDead[((int)WiLoop)];
-                Color _color36 = FadeWildeBeastMaterial[((int)WiLoop)].color;
-                float _pa;
-                _color36.a = _pa = _ic;
-                Color _color37;
-                FadeWildeBeastMaterial[((int)WiLoop)].color = _color37 = _color36;
+                AnimalColor = FadeWildeBeastMaterial[WiLoop].color;
+                AnimalColor.a = WildeBeastFadeDead[WiLoop];
+                FadeWildeBeastMaterial[WiLoop].color = AnimalColor;
             }
             if (WildeBeastDead[((int)WiLoop)] && WildeBeastRenderer[((int)WiLoop)].enabled)
             {
@@ -2130,12 +2074,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     WildeBeastFadeDead[((int)WiLoop)] -= 0.01f;
                 }
-                float _jc = WildeBeastFadeDead[((int)WiLoop)];
-                Color _color38 = FadeWildeBeastMaterial[((int)WiLoop)].color;
-                float _qa;
-                _color38.a = _qa = _jc;
-                Color _color39;
-                FadeWildeBeastMaterial[((int)WiLoop)].color = _color39 = _color38;
+                AnimalColor = FadeWildeBeastMaterial[WiLoop].color;
+                AnimalColor.a = WildeBeastFadeDead[WiLoop];
+                FadeWildeBeastMaterial[WiLoop].color = AnimalColor;
                 if (!(FadeWildeBeastMaterial[((int)WiLoop)].color.a > 0))
                 {
                     WildeBeastHitCount[((int)WiLoop)] = (int)0;
@@ -2195,12 +2136,9 @@ public partial class DinosaurMainLoop : MonoBehaviour
                 {
                     WildeBeastFadeDead[((int)WiLoop)] += 0.05f;
                 }
-                float _mc = WildeBeastFadeDead[((int)WiLoop)];
-                Color _color40 = FadeWildeBeastMaterial[((int)WiLoop)].color;
-                float _ra;
-                _color40.a = _ra = _mc;
-                Color _color41;
-                FadeWildeBeastMaterial[((int)WiLoop)].color = _color41 = _color40;
+                AnimalColor = FadeWildeBeastMaterial[WiLoop].color;
+                AnimalColor.a = WildeBeastFadeDead[WiLoop];
+                FadeWildeBeastMaterial[WiLoop].color = AnimalColor;
                 if (!(FadeWildeBeastMaterial[((int)WiLoop)].color.a < 1))
                 {
                     WildeBeastRenderer[((int)WiLoop)].material = WildeBeastMaterial;
