@@ -278,8 +278,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation = Quaternion.Euler(y, x, (float)0);
-                    Elephant[((int)ElLoop)].rotation = _rotation;
+                    Elephant[ElLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!ElephantDead[((int)ElLoop)] && !ElephantDying[((int)ElLoop)] && !(ElephantFadeDead[((int)ElLoop)] >= 1))
@@ -585,8 +584,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation2 = Quaternion.Euler(y, x, (float)0);
-                    Rhino[((int)RhLoop)].rotation = _rotation2;
+                    Rhino[RhLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!RhinoDead[((int)RhLoop)] && !RhinoDying[((int)RhLoop)] && !(RhinoFadeDead[((int)RhLoop)] >= 1))
@@ -892,8 +890,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation3 = Quaternion.Euler(y, x, (float)0);
-                    Giraffe[((int)GfLoop)].rotation = _rotation3;
+                    Giraffe[GfLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!GiraffeDead[((int)GfLoop)] && !GiraffeDying[((int)GfLoop)] && !(GiraffeFadeDead[((int)GfLoop)] >= 1))
@@ -1199,8 +1196,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation4 = Quaternion.Euler(y, x, (float)0);
-                    Lioness[((int)LiLoop)].rotation = _rotation4;
+                    Lioness[LiLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!LionessDead[((int)LiLoop)] && !LionessDying[((int)LiLoop)] && !(LionessFadeDead[((int)LiLoop)] >= 1))
@@ -1506,8 +1502,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation5 = Quaternion.Euler(y, x, (float)0);
-                    ReedBuck[((int)RbLoop)].rotation = _rotation5;
+                    ReedBuck[RbLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!ReedBuckDead[((int)RbLoop)] && !ReedBuckDying[((int)RbLoop)] && !(ReedBuckFadeDead[((int)RbLoop)] >= 1))
@@ -1813,8 +1808,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation6 = Quaternion.Euler(y, x, (float)0);
-                    Zebra[((int)ZeLoop)].rotation = _rotation6;
+                    Zebra[ZeLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!ZebraDead[((int)ZeLoop)] && !ZebraDying[((int)ZeLoop)] && !(ZebraFadeDead[((int)ZeLoop)] >= 1))
@@ -2120,8 +2114,7 @@ public partial class DinosaurMainLoop : MonoBehaviour
                     x = v.y;
                     y = v.x;
                     x += UnityEngine.Random.Range((int)0, (float)360);
-                    Quaternion _rotation7 = Quaternion.Euler(y, x, (float)0);
-                    WildeBeast[((int)WiLoop)].rotation = _rotation7;
+                    WildeBeast[WiLoop].rotation = Quaternion.Euler(y, x, 0);
                 }
             }
             if (!WildeBeastDead[((int)WiLoop)] && !WildeBeastDying[((int)WiLoop)] && !(WildeBeastFadeDead[((int)WiLoop)] >= 1))
