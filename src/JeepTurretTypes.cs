@@ -1,4 +1,4 @@
-// The jeep turret's state holders that DinosaurMainLoop.AnimalAndQuestVariables.cs declares fields of; nothing reads their members.
+// The jeep turret's state holders that DinosaurMainLoop.Variables.cs declares fields of; nothing reads their members.
 [System.Serializable]
 public class GunState
 {
